@@ -1,0 +1,9 @@
+namespace target.dotnet
+{
+    public enum ApplicationStatus : int
+    {
+        Unknown,
+        Running,
+        Stopped
+    }
+}

@@ -1,0 +1,12 @@
+namespace target.dotnet
+{
+    public partial class ExecutionTool
+    {
+
+        public virtual bool UnloadApplication()
+        {
+            OnNotImplementedMethodCall();
+            return false;
+        }
+    }
+}

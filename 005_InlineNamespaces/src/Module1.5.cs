@@ -1,0 +1,893 @@
+using System.Runtime.CompilerServices;
+
+internal partial class Module1
+{
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock31 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock01 *source)
+    {
+        foundation.core.except.MemoryBlock01* retVal;
+        {
+            foundation.core.except.MemoryBlock01* data_ = (foundation.core.except.MemoryBlock01*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rva(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock01 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.ParseError *source)
+    {
+        foundation.core.except.ParseError* retVal;
+        {
+            foundation.core.except.ParseError* data_ = (foundation.core.except.ParseError*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rvh(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.ParseError *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock16 *source)
+    {
+        foundation.core.except.MemoryBlock16* retVal;
+        {
+            foundation.core.except.MemoryBlock16* data_ = (foundation.core.except.MemoryBlock16*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rvo(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock16 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock15 *source)
+    {
+        foundation.core.except.MemoryBlock15* retVal;
+        {
+            foundation.core.except.MemoryBlock15* data_ = (foundation.core.except.MemoryBlock15*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rvv(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock15 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock05 *source)
+    {
+        foundation.core.except.MemoryBlock05* retVal;
+        {
+            foundation.core.except.MemoryBlock05* data_ = (foundation.core.except.MemoryBlock05*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rwc(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock05 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock11 *source)
+    {
+        foundation.core.except.MemoryBlock11* retVal;
+        {
+            foundation.core.except.MemoryBlock11* data_ = (foundation.core.except.MemoryBlock11*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rwj(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock11 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock14 *source)
+    {
+        foundation.core.except.MemoryBlock14* retVal;
+        {
+            foundation.core.except.MemoryBlock14* data_ = (foundation.core.except.MemoryBlock14*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rwq(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock14 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock29 *source)
+    {
+        foundation.core.except.MemoryBlock29* retVal;
+        {
+            foundation.core.except.MemoryBlock29* data_ = (foundation.core.except.MemoryBlock29*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rwx(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock29 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock32 *source)
+    {
+        foundation.core.except.MemoryBlock32* retVal;
+        {
+            foundation.core.except.MemoryBlock32* data_ = (foundation.core.except.MemoryBlock32*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rxe(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock32 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock30 *source)
+    {
+        foundation.core.except.MemoryBlock30* retVal;
+        {
+            foundation.core.except.MemoryBlock30* data_ = (foundation.core.except.MemoryBlock30*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rxl(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock30 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.PermissionError *source)
+    {
+        foundation.core.except.PermissionError* retVal;
+        {
+            foundation.core.except.PermissionError* data_ = (foundation.core.except.PermissionError*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rxs(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.PermissionError *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal void* PlacementNew(ulong size, void* _Where, az.__clr_placement_new_t tag)
+    {
+        return _Where;
+    }
+    [SpecialName()]
+    unsafe static internal mlutil.contextmgr.McrID* CopyIdFrom(mlutil.contextmgr.McrID *target, mlutil.contextmgr.McrID *source)
+    {
+        *target = *source;
+        return target;
+    }
+    unsafe static internal void OnInterfaceVisited(dotnetcli.NETInterfaceClassInfo *classInfo, mcos.COSInterface *cosi, void *data)
+    {
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedDotNetInterfaceImpl *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedNonHandleInterfaceImplClass *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedCOMInterfaceImpl *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedInterfaceIndexers *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedInterfaceProperties *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedInterfaceEvents *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedGenericInterfaceImpl *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedGenericInterfaceMethods *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    [SpecialName()]
+    unsafe static internal MATLAB.NET.UnsupportedDotNetInterfaceImpl* AssignFrom(MATLAB.NET.UnsupportedDotNetInterfaceImpl *target, MATLAB.NET.UnsupportedDotNetInterfaceImpl *source)
+    {
+        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        return target;
+    }
+    [SpecialName()]
+    unsafe static internal MATLAB.NET.UnsupportedNonHandleInterfaceImplClass* AssignFrom(MATLAB.NET.UnsupportedNonHandleInterfaceImplClass *target, MATLAB.NET.UnsupportedNonHandleInterfaceImplClass *source)
+    {
+        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        return target;
+    }
+    [SpecialName()]
+    unsafe static internal MATLAB.NET.UnsupportedCOMInterfaceImpl* AssignFrom(MATLAB.NET.UnsupportedCOMInterfaceImpl *target, MATLAB.NET.UnsupportedCOMInterfaceImpl *source)
+    {
+        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        return target;
+    }
+    [SpecialName()]
+    unsafe static internal MATLAB.NET.UnsupportedInterfaceIndexers* AssignFrom(MATLAB.NET.UnsupportedInterfaceIndexers *target, MATLAB.NET.UnsupportedInterfaceIndexers *source)
+    {
+        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        return target;
+    }
+    [SpecialName()]
+    unsafe static internal MATLAB.NET.UnsupportedInterfaceProperties* AssignFrom(MATLAB.NET.UnsupportedInterfaceProperties *target, MATLAB.NET.UnsupportedInterfaceProperties *source)
+    {
+        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        return target;
+    }
+    [SpecialName()]
+    unsafe static internal MATLAB.NET.UnsupportedInterfaceEvents* AssignFrom(MATLAB.NET.UnsupportedInterfaceEvents *target, MATLAB.NET.UnsupportedInterfaceEvents *source)
+    {
+        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        return target;
+    }
+    [SpecialName()]
+    unsafe static internal MATLAB.NET.UnsupportedGenericInterfaceImpl* AssignFrom(MATLAB.NET.UnsupportedGenericInterfaceImpl *target, MATLAB.NET.UnsupportedGenericInterfaceImpl *source)
+    {
+        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        return target;
+    }
+    [SpecialName()]
+    unsafe static internal MATLAB.NET.UnsupportedGenericInterfaceMethods* AssignFrom(MATLAB.NET.UnsupportedGenericInterfaceMethods *target, MATLAB.NET.UnsupportedGenericInterfaceMethods *source)
+    {
+        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        return target;
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock13 *source)
+    {
+        foundation.core.except.MemoryBlock13* retVal;
+        {
+            foundation.core.except.MemoryBlock13* data_ = (foundation.core.except.MemoryBlock13*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = sag(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock13 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock12 *source)
+    {
+        foundation.core.except.MemoryBlock12* retVal;
+        {
+            foundation.core.except.MemoryBlock12* data_ = (foundation.core.except.MemoryBlock12*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = sae(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock12 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock18 *source)
+    {
+        foundation.core.except.MemoryBlock18* retVal;
+        {
+            foundation.core.except.MemoryBlock18* data_ = (foundation.core.except.MemoryBlock18*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = sac(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock18 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock20 *source)
+    {
+        foundation.core.except.MemoryBlock20* retVal;
+        {
+            foundation.core.except.MemoryBlock20* data_ = (foundation.core.except.MemoryBlock20*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = saa(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock20 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock19 *source)
+    {
+        foundation.core.except.MemoryBlock19* retVal;
+        {
+            foundation.core.except.MemoryBlock19* data_ = (foundation.core.except.MemoryBlock19*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rzy(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock19 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock07 *source)
+    {
+        foundation.core.except.MemoryBlock07* retVal;
+        {
+            foundation.core.except.MemoryBlock07* data_ = (foundation.core.except.MemoryBlock07*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rzw(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock07 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock21 *source)
+    {
+        foundation.core.except.MemoryBlock21* retVal;
+        {
+            foundation.core.except.MemoryBlock21* data_ = (foundation.core.except.MemoryBlock21*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rzu(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock21 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock09 *source)
+    {
+        foundation.core.except.MemoryBlock09* retVal;
+        {
+            foundation.core.except.MemoryBlock09* data_ = (foundation.core.except.MemoryBlock09*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = rzs(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock09 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal void* PlacementNew(ulong size, void* _Where, z.__clr_placement_new_t tag)
+    {
+        return _Where;
+    }
+    unsafe static internal void* PlacementNew(ulong size, void* _Where, ai.__clr_placement_new_t tag)
+    {
+        return _Where;
+    }
+    unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_CLRException.key_InvokeGenericMethod *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.NoGenericMethod *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.NoMatchingGenericMethod *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_InvokeGenericMethod.key_NonStatic *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_InvokeGenericMethod.key_Static *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.INVALIDOBJECT *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.invokeStaticGenericMethod *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(MATLAB.NET.InvalidClassName *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryError *source)
+    {
+        foundation.core.except.MemoryError* retVal;
+        {
+            foundation.core.except.MemoryError* data_ = (foundation.core.except.MemoryError*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = sfk(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryError *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock24 *source)
+    {
+        foundation.core.except.MemoryBlock24* retVal;
+        {
+            foundation.core.except.MemoryBlock24* data_ = (foundation.core.except.MemoryBlock24*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = sfr(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock24 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock66 *source)
+    {
+        foundation.core.except.MemoryBlock66* retVal;
+        {
+            foundation.core.except.MemoryBlock66* data_ = (foundation.core.except.MemoryBlock66*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = sfy(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock66 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock65 *source)
+    {
+        foundation.core.except.MemoryBlock65* retVal;
+        {
+            foundation.core.except.MemoryBlock65* data_ = (foundation.core.except.MemoryBlock65*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = sgf(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock65 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.SchemaError *source)
+    {
+        foundation.core.except.SchemaError* retVal;
+        {
+            foundation.core.except.SchemaError* data_ = (foundation.core.except.SchemaError*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = sgm(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.SchemaError *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.FormatError *source)
+    {
+        foundation.core.except.FormatError* retVal;
+        {
+            foundation.core.except.FormatError* data_ = (foundation.core.except.FormatError*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = sgt(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.FormatError *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock60 *source)
+    {
+        foundation.core.except.MemoryBlock60* retVal;
+        {
+            foundation.core.except.MemoryBlock60* data_ = (foundation.core.except.MemoryBlock60*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = sha(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock60 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.ConversionError *source)
+    {
+        foundation.core.except.ConversionError* retVal;
+        {
+            foundation.core.except.ConversionError* data_ = (foundation.core.except.ConversionError*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = shh(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.ConversionError *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal void* PlacementNew(ulong size, void* _Where, ae.__clr_placement_new_t tag)
+    {
+        return _Where;
+    }
+    unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_NetConversion.key_UndefinedConversion *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_NetConversion.key_NonRectJaggedArray *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock83 *source)
+    {
+        foundation.core.except.MemoryBlock83* retVal;
+        {
+            foundation.core.except.MemoryBlock83* data_ = (foundation.core.except.MemoryBlock83*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = siy(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock83 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock90 *source)
+    {
+        foundation.core.except.MemoryBlock90* retVal;
+        {
+            foundation.core.except.MemoryBlock90* data_ = (foundation.core.except.MemoryBlock90*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = sjf(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock90 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal void* PlacementNew(ulong size, void* _Where, ba.__clr_placement_new_t tag)
+    {
+        return _Where;
+    }
+    unsafe static internal mcos.COSClass* MakeDictionaryType(mxArray_tag *mlDict)
+    {
+        mcos.COSClass* result;
+        {
+            System.Type keyType = null;
+            System.Type valType = null;
+            rlc(mlDict, ref keyType, ref valType);
+            System.Type dictType = typeof(System.Collections.Generic.Dictionary<,>);
+            System.Type[] typeArray = new System.Type[2];
+            typeArray[0] = keyType;
+            typeArray[1] = valType;
+            System.Type newType = dictType.MakeGenericType(typeArray);
+            result = (mcos.COSClass*) rkn(newType);
+        }
+        return result;
+    }
+    unsafe static internal void ReleaseSignatureMap(dotnetcli.MethodSignatureMap *map)
+    {
+        uai((NativeLayouts.SignatureList*) map);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.CastError *source)
+    {
+        foundation.core.except.CastError* retVal;
+        {
+            foundation.core.except.CastError* data_ = (foundation.core.except.CastError*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = skg(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.CastError *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal void* PlacementNew(ulong size, void* _Where, ac.__clr_placement_new_t tag)
+    {
+        return _Where;
+    }
+    unsafe static internal void* PlacementNew(ulong size, void* _Where, ag.__clr_placement_new_t tag)
+    {
+        return _Where;
+    }
+    static internal bool IsNullableType(System.Type type)
+    {
+        bool result = false;
+        if (type.IsByRef) {
+            type = type.GetElementType();
+        }
+        if (type.IsGenericType) {
+            result = type.Name.StartsWith(typeof(System.Nullable).Name);
+        }
+        return result;
+    }
+    unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_NetConversion.key_NullableTypeConversion *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_NetConversion.key_NullableConversion *id)
+    {
+        syy((resource_core.BaseMsgID*) id);
+    }
+    [SpecialName()]
+    unsafe static internal component_MATLAB.component_NET.catalog_NetConversion.key_NullableTypeConversion* AssignFrom(component_MATLAB.component_NET.catalog_NetConversion.key_NullableTypeConversion *target, component_MATLAB.component_NET.catalog_NetConversion.key_NullableTypeConversion *source)
+    {
+        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        return target;
+    }
+    [SpecialName()]
+    unsafe static internal component_MATLAB.component_NET.catalog_NetConversion.key_NullableConversion* AssignFrom(component_MATLAB.component_NET.catalog_NetConversion.key_NullableConversion *target, component_MATLAB.component_NET.catalog_NetConversion.key_NullableConversion *source)
+    {
+        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        return target;
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock84 *source)
+    {
+        foundation.core.except.MemoryBlock84* retVal;
+        {
+            foundation.core.except.MemoryBlock84* data_ = (foundation.core.except.MemoryBlock84*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = slm(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock84 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock85 *source)
+    {
+        foundation.core.except.MemoryBlock85* retVal;
+        {
+            foundation.core.except.MemoryBlock85* data_ = (foundation.core.except.MemoryBlock85*) @new(192);
+            try {
+                if (null != data_) {
+                    retVal = slk(data_, source);
+                    return (mwboost.exception_detail.clone_base*) retVal;
+                }
+                return (mwboost.exception_detail.clone_base*)null;
+            } catch {
+                delete(data_, 192);
+                throw;
+            }
+        }
+    }
+    unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock85 *exception)
+    {
+        return tbu((foundation.core.except.IException*) exception);
+    }
+    unsafe static internal void* PlacementNew(ulong size, void* _Where, ah.__clr_placement_new_t tag)
+    {
+        return _Where;
+    }
+}
