@@ -13,7 +13,7 @@ namespace Examples
                 case "target": return TargetExample.Run(args);
                 case "mdcs": return MdcsExample.Run(args);
                 default:
-                    Console.Error.WriteLine("usage: mono examples.exe utilities|target [arguments]");
+                    Console.Error.WriteLine("usage: mono examples.exe utilities|target|mdcs [arguments]");
                     return 2;
             }
         }
