@@ -32,6 +32,12 @@ namespace XfoDotNetCtl
         {
             Dispose();
         }
+        protected virtual void Dispose(bool disposing)
+        {
+            if (m_obj != IntPtr.Zero)
+                DLL.xfo_releaseXfoObject(m_obj);
+            m_obj = IntPtr.Zero;
+        }
 
         StringBuilder makeSB()
         {
@@ -1191,7 +1197,7 @@ namespace XfoDotNetCtl
             if (OnFormatPage != null)
                 DLL.xxfo_unknownDotNetCore05(m_obj, xfoOnFormatPageProc);
 
-            DLL.XfoOnRenderPageProcPrivate xfoOnRenderPageProc = new DLL.XfoOnRenderPageProcPrivate((IntPtr pObj, int pageNo, IntPtr pageEmf, Single pageWidth, Single pageHeight, IntPtr pRFC) =>
+            DLL.XfoOnRenderPageProcPrivate xfoOnRenderPageProc = new DLL.XfoOnRenderPageProcPrivate((IntPtr pObj, int pageNo, IntPtr pageEmf, ulong pageEmfSize, Single pageWidth, Single pageHeight) =>
             {
                 unsafe
                 {
