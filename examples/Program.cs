@@ -11,6 +11,7 @@ namespace Examples
             {
                 case "utilities": return UtilitiesExample.Run(args);
                 case "target": return TargetExample.Run(args);
+                case "xfo": return XfoExample.Run(args);
                 default:
                     Console.Error.WriteLine("usage: mono examples.exe utilities|target [arguments]");
                     return 2;
