@@ -12,8 +12,9 @@ namespace Examples
                 case "utilities": return UtilitiesExample.Run(args);
                 case "target": return TargetExample.Run(args);
                 case "mdcs": return MdcsExample.Run(args);
+                case "xfo": return XfoExample.Run(args);
                 default:
-                    Console.Error.WriteLine("usage: mono examples.exe utilities|target|mdcs [arguments]");
+                    Console.Error.WriteLine("usage: mono examples.exe utilities|target|mdcs|xfo [arguments]");
                     return 2;
             }
         }
