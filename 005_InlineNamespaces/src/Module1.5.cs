@@ -813,17 +813,6 @@ internal partial class Module1
     {
         return _Where;
     }
-    static internal bool IsNullableType(System.Type type)
-    {
-        bool result = false;
-        if (type.IsByRef) {
-            type = type.GetElementType();
-        }
-        if (type.IsGenericType) {
-            result = type.Name.StartsWith(typeof(System.Nullable).Name);
-        }
-        return result;
-    }
     unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_NetConversion.key_NullableTypeConversion *id)
     {
         syy((resource_core.BaseMsgID*) id);
