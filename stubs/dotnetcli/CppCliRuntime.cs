@@ -49,8 +49,9 @@ internal partial class Module1
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
     internal static uint __scrt_native_dllmain_reason = uint.MaxValue; // no DllMain call in progress
 
-    // Exit-callback lists: encoded pointers to the first and past-the-last entry, and the room allocated.
-    internal static unsafe delegate*<void>* onExitBegin, onExitEnd, __onexitbegin_app_domain, __onexitend_app_domain;
+    // Exit-callback lists: encoded pointers to the first and past-the-last entry, and the room allocated. (Declared
+    // void*: Mono 6.8 cannot load a pointer-to-function-pointer type, delegate*<void>*, in any signature.)
+    internal static unsafe void* onExitBegin, onExitEnd, __onexitbegin_app_domain, __onexitend_app_domain;
     internal static ulong onExitListSize, __exit_list_size_app_domain;
 
     // The module's gcroot: a GCHandle to its lock object.
@@ -96,31 +97,31 @@ internal partial class Module1
 
     internal static unsafe bool HasAppDomainCallbacks() => DecodePointer(__onexitbegin_app_domain) != DecodePointer(__onexitend_app_domain);
 
-    static unsafe int AddExitCallback(ref delegate*<void>* begin, ref delegate*<void>* end, ref ulong size, delegate*<void> callback)
+    static unsafe int AddExitCallback(ref void* begin, ref void* end, ref ulong size, delegate*<void> callback)
     {
-        var first = (delegate*<void>*)DecodePointer(begin);
-        var last = (delegate*<void>*)DecodePointer(end);
+        var first = (void**)DecodePointer(begin);
+        var last = (void**)DecodePointer(end);
         if (first == null) return -1;
         ulong count = (ulong)(last - first);
         if (count == size)
         {
             size *= 2;
-            first = (delegate*<void>*)Marshal.ReAllocHGlobal((IntPtr)first, (IntPtr)(long)(size * 8));
+            first = (void**)Marshal.ReAllocHGlobal((IntPtr)first, (IntPtr)(long)(size * 8));
             last = first + count;
         }
-        *last++ = (delegate*<void>)EncodePointer(callback);
-        begin = (delegate*<void>*)EncodePointer(first);
-        end = (delegate*<void>*)EncodePointer(last);
+        *last++ = EncodePointer(callback);
+        begin = EncodePointer(first);
+        end = EncodePointer(last);
         return 0;
     }
 
     // Runs the list's callbacks, last registered first, once: the list is freed.
-    static unsafe void RunExitList(ref delegate*<void>* begin, ref delegate*<void>* end)
+    static unsafe void RunExitList(ref void* begin, ref void* end)
     {
-        var first = (delegate*<void>*)DecodePointer(begin);
-        var last = (delegate*<void>*)DecodePointer(end);
+        var first = (void**)DecodePointer(begin);
+        var last = (void**)DecodePointer(end);
         if (first == null) return;
-        begin = end = (delegate*<void>*)EncodePointer(null);
+        begin = end = EncodePointer(null);
         while (last > first)
         {
             var callback = (delegate*<void>)DecodePointer(*--last);
