@@ -44,6 +44,7 @@ internal partial class Module1
         mcos.COSClass* cls = cosFindClass((sbyte*)text);
         Marshal.FreeHGlobal(text);
         HostClass hostClass = hostClasses[(IntPtr)cls];
+        hostClass.interfaceNames.Clear();
         foreach (string itf in interfaces) hostClass.interfaceNames.Add(Marshal.StringToHGlobalAnsi(itf));
         hostClass.methods = methods;
         return cls;
