@@ -13,8 +13,9 @@ namespace Examples
                 case "target": return TargetExample.Run(args);
                 case "mdcs": return MdcsExample.Run(args);
                 case "xfo": return XfoExample.Run(args);
+                case "dotnetcli": return DotnetcliExample.Run(args);
                 default:
-                    Console.Error.WriteLine("usage: mono examples.exe utilities|target|mdcs|xfo [arguments]");
+                    Console.Error.WriteLine("usage: mono examples.exe utilities|target|mdcs|xfo|dotnetcli [arguments]");
                     return 2;
             }
         }
