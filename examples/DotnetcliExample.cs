@@ -36,15 +36,23 @@ namespace Examples
             Console.WriteLine("  named: " + Show((mxArray_tag*)Module1.GetDataTransportHandle((void*)name, error, 256)));
             long handle = Module1.GetDataTransportHandle((void*)missing, error, 256);
             Console.WriteLine("  unknown name: " + handle + ", \"" + new string(error) + "\"");
+            ulong* matrixDims = stackalloc ulong[] { 2, 3 };
+            mxArray_tag* matrix = Module1.mxCreateNumericArray(2, matrixDims, mxClassID.mxINT16_CLASS);
+            for (short i = 0; i < 6; i++) ((short*)Module1.mxGetData(matrix))[i] = (short)(i + 1);
+            Module1.SetStaticTransportData(matrix, error, 256);
+            Console.WriteLine("  matrix: " + DataTransport.Data.GetType().Name + " " + Text(DataTransport.Data) + " -> " + Show((mxArray_tag*)Module1.GetTransportDataHandle(error, 256)));
+            DataTransport.Data = new[] { new[] { 4, 5, 6 }, new int[0], new[] { 7 } };
+            mxArray_tag* cells = (mxArray_tag*)Module1.GetTransportDataHandle(error, 256);
+            Module1.SetStaticTransportData(cells, error, 256);
+            Console.WriteLine("  jagged: " + Show(cells) + " -> " + DataTransport.Data.GetType().Name + " " + Text(DataTransport.Data));
 
             Console.WriteLine("D2 conversions");
-            foreach (object value in new object[] { 2.5, 7, true, "text", new[] { 1.5, 2.5 } })
+            foreach (object value in new object[] { 2.5, 7, true, "text", new[] { 1.5, 2.5 }, new[] { new[] { 1.5, 2 }, new[] { 3.0 } }, new byte[2, 2, 2] { { { 1, 2 }, { 3, 4 } }, { { 5, 6 }, { 7, 8 } } } })
             {
                 mxArray_tag* array = NETCliConversions.convertNetObjectToMxArray(value);
                 object back = NETCliConversions.convertMxArrayToNetObject(array);
                 Console.WriteLine("  {0} -> {1} -> {2} {3}, jagged {4}", value.GetType().Name, Show(array),
-                    NETMxArrayUtilities.getNetTypeFromMxArray(array).Name, back is Array ? string.Join(" ", ((Array)back).Cast<object>()) : back,
-                    Module1.IsJaggedArrayMxArray(array));
+                    NETMxArrayUtilities.getNetTypeFromMxArray(array).Name, Text(back), Module1.IsJaggedArrayMxArray(array));
             }
 
             Console.WriteLine("D3 console redirection");
@@ -149,10 +157,16 @@ namespace Examples
         // An array's class, dimensions and elements (read through the conversion back to .NET).
         static string Show(mxArray_tag* array)
         {
-            ulong* dims = Module1.mxGetDimensions(array);
+            var dims = new List<ulong>();
+            for (ulong d = 0; d < Module1.mxGetNumberOfDimensions(array); d++) dims.Add(Module1.mxGetDimensions(array)[d]);
             object values = NETCliConversions.convertMxArrayToNetObject(array);
-            string text = values is Array ? string.Join(" ", ((Array)values).Cast<object>()) : values.ToString();
-            return string.Format("{0} {1}x{2} [{3}]", Module1.mxGetClassID(array), dims[0], dims[1], text);
+            return string.Format("{0} {1} {2}", Module1.mxGetClassID(array), string.Join("x", dims), Text(values));
+        }
+
+        // A value, or an array's elements in brackets (in .NET order), arrays of arrays nested.
+        static string Text(object value)
+        {
+            return value is Array ? "[" + string.Join(" ", ((Array)value).Cast<object>().Select(Text)) + "]" : value.ToString();
         }
     }
 }

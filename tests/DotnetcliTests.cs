@@ -67,17 +67,31 @@ namespace Tests
 
             Assert.Equal(0L, Module1.GetDataTransportHandle((void*)Ansi("nothing stored"), error, 128));
             Assert.StartsWith("Object reference not set", new string(error));
+
+            Assert.Equal(0, Module1.SetStaticTransportData(HostArray(mxClassID.mxINT16_CLASS, 2, 3, new short[] { 1, 2, 3, 4, 5, 6 }), error, 128));
+            Assert.Equal(new short[,] { { 1, 3, 5 }, { 2, 4, 6 } }, DataTransport.Data);
+            handle = Module1.GetTransportDataHandle(error, 128);
+            Assert.Equal(new short[] { 1, 2, 3, 4, 5, 6 }, Elements<short>(handle));
+            Assert.Equal(3UL, Module1.mxGetDimensions((mxArray_tag*)handle)[1]);
+
+            int[][] jagged = { new[] { 4, 5, 6 }, new int[0], new[] { 7 } };
+            DataTransport.Data = jagged;
+            handle = Module1.GetTransportDataHandle(error, 128);
+            Assert.Equal(mxClassID.mxCELL_CLASS, Module1.mxGetClassID((mxArray_tag*)handle));
+            Assert.Equal(0, Module1.SetStaticTransportData((void*)handle, error, 128));
+            Assert.Equal(jagged, DataTransport.Data);
         }
 
         [Fact]
         public void ConversionsRoundTripValuesAndNameTheirTypes()
         {
-            foreach (object value in new object[] { 2.5, 7, true, "text", new[] { 1.5, 2.5 } })
+            var cube = new byte[,,] { { { 1, 2 }, { 3, 4 } }, { { 5, 6 }, { 7, 8 } } };
+            foreach (object value in new object[] { 2.5, 7, true, "text", new[] { 1.5, 2.5 }, new[] { new[] { 1.5, 2 }, new[] { 3.0 } }, cube })
             {
                 mxArray_tag* array = NETCliConversions.convertNetObjectToMxArray(value);
                 Assert.Equal(value, NETCliConversions.convertMxArrayToNetObject(array));
                 Assert.Equal(value.GetType(), NETMxArrayUtilities.getNetTypeFromMxArray(array));
-                Assert.False(Module1.IsJaggedArrayMxArray(array));
+                Assert.Equal(value is double[][], Module1.IsJaggedArrayMxArray(array));
             }
         }
 
@@ -292,7 +306,7 @@ namespace Tests
         public void ValuesWithoutAHostClassAreRefusedWithAMessage()
         {
             char* error = stackalloc char[128];
-            foreach (object value in new object[] { new object(), new double[2, 2], new[] { new[] { 1.0 } } })
+            foreach (object value in new object[] { new object(), new[] { "text" }, new[] { new[] { "text" } } })
             {
                 DataTransport.Data = value;
                 Assert.Equal(0L, Module1.GetTransportDataHandle(error, 128));
@@ -301,6 +315,10 @@ namespace Tests
             mxArray_tag* dictionary = Module1.mxCreateDictionary(null, null);
             Assert.Equal(-1, Module1.SetStaticTransportData(dictionary, error, 128));
             Assert.Equal("No .NET type for host arrays of class mxUNKNOWN_CLASS.", new string(error));
+            mxArray_tag* cells = NETMxArrayUtilities.convertNetObjectToMxArray(new[] { new[] { 1, 2 }, new[] { 3 } });
+            Module1.mxSetCell(cells, 1, HostArray(mxClassID.mxDOUBLE_CLASS, 1, 1, new[] { 3.0 }));
+            Assert.Equal(-1, Module1.SetStaticTransportData(cells, error, 128));
+            Assert.Equal("No .NET type for a host cell array that does not hold vectors of one class.", new string(error));
         }
 
         [Fact]

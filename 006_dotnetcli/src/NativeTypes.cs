@@ -712,7 +712,7 @@ namespace z
 {
     internal struct __clr_placement_new_t { }
 }
-internal enum mxClassID { mxDOUBLE_CLASS, mxSINGLE_CLASS, mxINT64_CLASS, mxUINT64_CLASS, mxINT32_CLASS, mxUINT32_CLASS, mxINT16_CLASS, mxUINT16_CLASS, mxINT8_CLASS, mxUINT8_CLASS, mxLOGICAL_CLASS, mxCHAR_CLASS, mxUNKNOWN_CLASS }
+internal enum mxClassID { mxDOUBLE_CLASS, mxSINGLE_CLASS, mxINT64_CLASS, mxUINT64_CLASS, mxINT32_CLASS, mxUINT32_CLASS, mxINT16_CLASS, mxUINT16_CLASS, mxINT8_CLASS, mxUINT8_CLASS, mxLOGICAL_CLASS, mxCHAR_CLASS, mxUNKNOWN_CLASS, mxCELL_CLASS }
 internal enum mxVariableScope { Temporary }
 internal enum Progress { NotStarted }
 internal enum __scrt_native_startup_state { __scrt_native_startup_state_uninitialized, __scrt_native_startup_state_initialized }

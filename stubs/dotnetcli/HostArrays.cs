@@ -1,5 +1,5 @@
 // Stand-in for the host's array API (mxArray): create an array of a class and dimensions, ask its class, dimensions,
-// element count and data, destroy it, set its scope; convert it to another class (qlc...qll), copy it for a
+// element count and data, destroy it, set its scope; cell arrays (each element a host array); convert it to another class (qlc...qll), copy it for a
 // conversion (qbl); the protected-array holder; and the host's dictionary (its keys and values arrays).
 // An array is a block of unmanaged memory (HostArray) holding its class, scope, dimensions and a pointer to its data,
 // stored column by column as the host stores it.
@@ -24,7 +24,7 @@ internal partial class Module1
     {
         switch (classId)
         {
-            case mxClassID.mxDOUBLE_CLASS: case mxClassID.mxINT64_CLASS: case mxClassID.mxUINT64_CLASS: return 8;
+            case mxClassID.mxDOUBLE_CLASS: case mxClassID.mxINT64_CLASS: case mxClassID.mxUINT64_CLASS: case mxClassID.mxCELL_CLASS: return 8;
             case mxClassID.mxSINGLE_CLASS: case mxClassID.mxINT32_CLASS: case mxClassID.mxUINT32_CLASS: return 4;
             case mxClassID.mxINT16_CLASS: case mxClassID.mxUINT16_CLASS: case mxClassID.mxCHAR_CLASS: return 2;
             case mxClassID.mxINT8_CLASS: case mxClassID.mxUINT8_CLASS: case mxClassID.mxLOGICAL_CLASS: return 1;
@@ -69,12 +69,18 @@ internal partial class Module1
     {
         if (a == null) return;
         HostArray* h = (HostArray*)a;
+        for (ulong i = 0; h->classId == mxClassID.mxCELL_CLASS && i < mxGetNumberOfElements(a); i++) mxDestroyArray(mxGetCell(a, i));
         mxDestroyArray(h->keys);
         mxDestroyArray(h->values);
         delete(h->dims, 0);
         delete(h->data, 0);
         delete(h, 0);
     }
+
+    // A cell array: its data holds a host array (or null) for each element, and it destroys them with itself.
+    internal static unsafe mxArray_tag* mxCreateCellArray(ulong ndims, ulong* dims) => mxCreateNumericArray(ndims, dims, mxClassID.mxCELL_CLASS);
+    internal static unsafe mxArray_tag* mxGetCell(mxArray_tag* a, ulong i) => ((mxArray_tag**)((HostArray*)a)->data)[i];
+    internal static unsafe void mxSetCell(mxArray_tag* a, ulong i, mxArray_tag* value) => ((mxArray_tag**)((HostArray*)a)->data)[i] = value;
 
     internal static unsafe void SetMxArrayScope(mxArray_tag* a, mxVariableScope scope) => ((HostArray*)a)->scope = scope;
 

@@ -4,9 +4,11 @@ namespace dotnetcli
 {
     /// <summary>
     /// Conversion between .NET values and host arrays: numbers of each class, logical and char, strings, and arrays
-    /// of these. A scalar goes to a 1x1 host array of its class, a one-dimensional array to a 1xN row, a string to a
-    /// 1xN char row; back, a host array of one element gives a scalar, a vector or an empty array a one-dimensional
-    /// array, any other array one of its rank, and a char array a string. Elements are stored column by column.
+    /// of these. A scalar goes to a 1x1 host array of its class, a one-dimensional array to a 1xN row, an array of
+    /// higher rank to a host array of its dimensions, a string to a 1xN char row, and a jagged array T[][] to a 1xN
+    /// cell array of rows; back, a host array of one element gives a scalar, a vector or an empty array a
+    /// one-dimensional array, any other array one of its rank, a char array a string, and a cell array of vectors of
+    /// one class a jagged array. Elements are stored column by column.
     /// </summary>
     static unsafe class NETMxArrayUtilities
     {
@@ -27,9 +29,13 @@ namespace dotnetcli
                 values = Array.CreateInstance(obj.GetType(), 1);
                 values.SetValue(obj, 0);
             }
-            else if (obj.GetType().IsArray && obj.GetType().GetArrayRank() == 1 && maps.IsPrimitiveType(obj.GetType().GetElementType()))
+            else if (obj.GetType().IsArray && maps.IsPrimitiveType(obj.GetType().GetElementType()))
             {
                 values = (Array)obj;
+            }
+            else if (Module1.IsJaggedArrayType(obj.GetType()) && maps.IsPrimitiveType(obj.GetType().GetElementType().GetElementType()))
+            {
+                return convertJaggedArrayToCellArray((Array)obj);
             }
             else
             {
@@ -37,16 +43,33 @@ namespace dotnetcli
             }
 
             mxClassID classId = maps.ClassOfType[values.GetType().GetElementType()];
-            ulong* dims = stackalloc ulong[2];
+            int rank = values.Rank;
+            int[] lengths = new int[rank];
+            ulong* dims = stackalloc ulong[Math.Max(rank, 2)];
             dims[0] = obj == null ? 0UL : 1UL;
-            dims[1] = (ulong)values.Length;
-            mxArray_tag* array = Module1.mxCreateNumericArray(2, dims, classId);
+            for (int d = 0; d < rank; d++)
+            {
+                lengths[d] = values.GetLength(d);
+                dims[rank == 1 ? 1 : d] = (ulong)lengths[d];
+            }
+            mxArray_tag* array = Module1.mxCreateNumericArray((ulong)Math.Max(rank, 2), dims, classId);
             void* data = Module1.mxGetData(array);
             for (int i = 0; i < values.Length; i++)
             {
-                SetElement(classId, data, i, values.GetValue(i));
+                SetElement(classId, data, i, values.GetValue(Subscripts(i, lengths)));
             }
             return array;
+        }
+
+        private static mxArray_tag* convertJaggedArrayToCellArray(Array rows)
+        {
+            ulong* dims = stackalloc ulong[] { 1, (ulong)rows.Length };
+            mxArray_tag* cells = Module1.mxCreateCellArray(2, dims);
+            for (int r = 0; r < rows.Length; r++)
+            {
+                Module1.mxSetCell(cells, (ulong)r, convertNetObjectToMxArray(rows.GetValue(r)));
+            }
+            return cells;
         }
 
         public static object convertMxArrayToNetObject(mxArray_tag* mArray)
@@ -63,7 +86,25 @@ namespace dotnetcli
             {
                 return GetElement(classId, data, 0);
             }
+            if (classId != mxClassID.mxCELL_CLASS)
+            {
+                return convertMxArrayToArray(mArray, type);
+            }
 
+            Array rows = Array.CreateInstance(type.GetElementType(), count);
+            for (int r = 0; r < count; r++)
+            {
+                rows.SetValue(convertMxArrayToArray(Module1.mxGetCell(mArray, (ulong)r), type.GetElementType()), r);
+            }
+            return rows;
+        }
+
+        // The elements of a host array as a .NET array of the type, of rank one for a vector or an empty array.
+        private static Array convertMxArrayToArray(mxArray_tag* mArray, Type type)
+        {
+            mxClassID classId = Module1.mxGetClassID(mArray);
+            void* data = Module1.mxGetData(mArray);
+            int count = (int)Module1.mxGetNumberOfElements(mArray);
             int rank = type.GetArrayRank();
             ulong* dims = Module1.mxGetDimensions(mArray);
             int[] lengths = new int[rank];
@@ -72,18 +113,23 @@ namespace dotnetcli
                 lengths[d] = rank == 1 ? count : (int)dims[d];
             }
             Array result = Array.CreateInstance(type.GetElementType(), lengths);
-            int[] subscripts = new int[rank];
             for (int i = 0; i < count; i++)
             {
-                // column by column: the first subscript varies fastest
-                for (int d = 0, rest = i; d < rank; d++)
-                {
-                    subscripts[d] = rest % lengths[d];
-                    rest /= lengths[d];
-                }
-                result.SetValue(GetElement(classId, data, i), subscripts);
+                result.SetValue(GetElement(classId, data, i), Subscripts(i, lengths));
             }
             return result;
+        }
+
+        // The subscripts of the i-th element of an array of these lengths, column by column: the first varies fastest.
+        private static int[] Subscripts(int i, int[] lengths)
+        {
+            int[] subscripts = new int[lengths.Length];
+            for (int d = 0; d < lengths.Length; d++)
+            {
+                subscripts[d] = i % lengths[d];
+                i /= lengths[d];
+            }
+            return subscripts;
         }
 
         public static Type getNetTypeFromMxArray(mxArray_tag* mArray)
@@ -94,23 +140,53 @@ namespace dotnetcli
             {
                 return typeof(string);
             }
+            if (classId == mxClassID.mxCELL_CLASS)
+            {
+                return getJaggedArrayTypeFromCellArray(mArray);
+            }
             if (!NETConversionMaps.Instance.TypeOfClass.TryGetValue(classId, out elementType))
             {
                 throw new ArgumentException("No .NET type for host arrays of class " + classId + ".");
             }
 
-            ulong ndims = Module1.mxGetNumberOfDimensions(mArray);
-            ulong* dims = Module1.mxGetDimensions(mArray);
-            ulong count = Module1.mxGetNumberOfElements(mArray);
-            if (count == 1)
+            if (Module1.mxGetNumberOfElements(mArray) == 1)
             {
                 return elementType;
             }
-            if (count == 0 || (ndims == 2 && (dims[0] == 1 || dims[1] == 1)))
+            if (IsVectorOrEmpty(mArray))
             {
                 return elementType.MakeArrayType();
             }
-            return elementType.MakeArrayType((int)ndims);
+            return elementType.MakeArrayType((int)Module1.mxGetNumberOfDimensions(mArray));
+        }
+
+        // A cell array whose elements are all vectors (or empty) of one class stands for T[][], T being that class's type.
+        private static Type getJaggedArrayTypeFromCellArray(mxArray_tag* mArray)
+        {
+            Type elementType = null;
+            for (ulong i = 0; i < Module1.mxGetNumberOfElements(mArray); i++)
+            {
+                mxArray_tag* row = Module1.mxGetCell(mArray, i);
+                Type rowType = null;
+                if (row == null || !IsVectorOrEmpty(row) || !NETConversionMaps.Instance.TypeOfClass.TryGetValue(Module1.mxGetClassID(row), out rowType)
+                    || (elementType != null && rowType != elementType))
+                {
+                    elementType = null;
+                    break;
+                }
+                elementType = rowType;
+            }
+            if (elementType == null)
+            {
+                throw new ArgumentException("No .NET type for a host cell array that does not hold vectors of one class.");
+            }
+            return elementType.MakeArrayType().MakeArrayType();
+        }
+
+        private static bool IsVectorOrEmpty(mxArray_tag* mArray)
+        {
+            ulong* dims = Module1.mxGetDimensions(mArray);
+            return Module1.mxGetNumberOfElements(mArray) == 0 || (Module1.mxGetNumberOfDimensions(mArray) == 2 && (dims[0] == 1 || dims[1] == 1));
         }
 
         private static void SetElement(mxClassID classId, void* data, int i, object value)
