@@ -1,6 +1,7 @@
 // Stand-in for the host's array API (mxArray): create an array of a class and dimensions, ask its class, dimensions,
-// element count and data, destroy it, set its scope; cell arrays (each element a host array); convert it to another class (qlc...qll), copy it for a
-// conversion (qbl); the protected-array holder; and the host's dictionary (its keys and values arrays).
+// element count and data, destroy it, set its scope; cell arrays (each element a host array); convert it to another
+// class (qlc...qll), copy it for a conversion (qbl); the protected-array holder; and the host's dictionary (its keys
+// and values arrays).
 // An array is a block of unmanaged memory (HostArray) holding its class, scope, dimensions and a pointer to its data,
 // stored column by column as the host stores it.
 using System;

@@ -43,16 +43,16 @@ namespace dotnetcli
             }
 
             mxClassID classId = maps.ClassOfType[values.GetType().GetElementType()];
-            int rank = values.Rank;
+            int rank = values.Rank, ndims = Math.Max(rank, 2);
             int[] lengths = new int[rank];
-            ulong* dims = stackalloc ulong[Math.Max(rank, 2)];
+            ulong* dims = stackalloc ulong[ndims];
             dims[0] = obj == null ? 0UL : 1UL;
             for (int d = 0; d < rank; d++)
             {
                 lengths[d] = values.GetLength(d);
                 dims[rank == 1 ? 1 : d] = (ulong)lengths[d];
             }
-            mxArray_tag* array = Module1.mxCreateNumericArray((ulong)Math.Max(rank, 2), dims, classId);
+            mxArray_tag* array = Module1.mxCreateNumericArray((ulong)ndims, dims, classId);
             void* data = Module1.mxGetData(array);
             for (int i = 0; i < values.Length; i++)
             {
