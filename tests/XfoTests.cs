@@ -77,6 +77,7 @@ namespace Tests {
                 xfo.DocumentURI = Path.Combine(dir, "missing.fo");
                 var e = Assert.Throws<XfoException>(() => xfo.Execute());
                 Assert.Contains("missing.fo", e.Message);
+                Assert.Equal(e.Message, ((Exception)e).Message);
             }
         }
 
@@ -84,13 +85,15 @@ namespace Tests {
         public void RenderFiresPageEventsAndThrowsTheEngineError() {
             using (var xfo = new XfoObj()) {
                 int formatted = 0, rendered = 0;
+                string pageText = null;
                 xfo.OnFormatPage += page => { formatted++; return 0; };
-                xfo.OnRenderPage += (page, emf, width, height) => { rendered++; return 0; };
+                xfo.OnRenderPage += (page, emf, width, height) => { rendered++; pageText = new StreamReader(emf).ReadToEnd(); return 0; };
                 var output = new MemoryStream();
                 xfo.Render(Stream(Fo), output);
                 xfo.Render(Xml(Fo), output);
                 Assert.Equal(2, formatted);
                 Assert.Equal(2, rendered);
+                Assert.EndsWith("\nfirst & only\n", pageText);
                 Assert.Contains("first & only", System.Text.Encoding.UTF8.GetString(output.ToArray()));
 
                 var e = Assert.Throws<XfoException>(() => xfo.Render(Stream(string.Format(Doc, "")), new MemoryStream()));
@@ -121,6 +124,10 @@ namespace Tests {
                 xfo.XmlDomDocument = Xml(string.Format(Doc, "<?xml-stylesheet href='style.xsl' alternate='yes'?>"));
                 xfo.Execute();
                 Assert.Equal(2, xfo.FormattedPages);
+
+                xfo.XmlDomDocument = Xml("<?xml-stylesheet href='style.xsl'?><list><item>alpha</item></list>");
+                xfo.Execute();
+                Assert.Equal(1, xfo.FormattedPages);
 
                 xfo.XmlDomDocument = Xml(string.Format(Doc, ""));
                 var e = Assert.Throws<XfoException>(() => xfo.Execute());

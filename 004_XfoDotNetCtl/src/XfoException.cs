@@ -40,7 +40,7 @@ namespace XfoDotNetCtl {
         /// <summary>
         /// error message.
         /// </summary>
-        public string Message {
+        public override string Message {
             get;
         }
         /// <summary>

@@ -906,9 +906,7 @@ namespace XfoDotNetCtl
             string id = "xml-stylesheet";
             while (xmlNode != null)
             {
-                xmlNode = xmlNode.NextSibling;
-                if (xmlNode == null) break;
-                else if (xmlNode.NodeType == XmlNodeType.Element) break;
+                if (xmlNode.NodeType == XmlNodeType.Element) break;
 
                 if (xmlNode.NodeType == XmlNodeType.ProcessingInstruction)
                 {
@@ -938,6 +936,7 @@ namespace XfoDotNetCtl
                         }
                     }
                 }
+                xmlNode = xmlNode.NextSibling;
             }
             return "";
         }
@@ -965,6 +964,7 @@ namespace XfoDotNetCtl
                     }
                     catch
                     {
+                        foStream.SetLength(0);
                         xmlNode = xmlNode.NextSibling;
 
                         if (xmlNode == null)
@@ -1201,7 +1201,7 @@ namespace XfoDotNetCtl
             {
                 unsafe
                 {
-                    return (OnRenderPage == null) ? 0 : OnRenderPage(pageNo, (pageEmf == IntPtr.Zero) ? null : new System.IO.UnmanagedMemoryStream((byte*)pageEmf, 1024 * 1024 * 16), pageWidth, pageHeight);
+                    return (OnRenderPage == null) ? 0 : OnRenderPage(pageNo, (pageEmf == IntPtr.Zero) ? null : new System.IO.UnmanagedMemoryStream((byte*)pageEmf, (long)pageEmfSize), pageWidth, pageHeight);
                 }
             });
             GCHandle gchXfoOnRenderPageProc = GCHandle.Alloc(xfoOnRenderPageProc);
