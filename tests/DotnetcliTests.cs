@@ -365,6 +365,7 @@ namespace Tests
             Assert.True(multiDimJagged);
             Assert.Equal("Outer*Inner<System*Int32,System*String>", Module1.NormalizeNetTypeName("NS.Outer`1+Inner`1[System.Int32,System.String]"));
             Assert.Equal("Dictionary<System*String,System*Int32>", Module1.NormalizeNetTypeName(typeof(Dictionary<string, int>).ToString()));
+            Assert.Equal("List", Module1.NormalizeNetTypeName(typeof(List<>).FullName));
         }
 
         [Fact]

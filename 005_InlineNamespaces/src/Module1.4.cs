@@ -364,6 +364,7 @@ internal partial class Module1
                     if (idxDot == -1)
                     {
                         idxDot = fullName.IndexOf('[', index);
+                        if (idxDot == -1) idxDot = fullName.Length;
                         fullName = fullName.Remove(index, idxDot - index);
                     }
                     else
