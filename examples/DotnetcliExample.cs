@@ -36,6 +36,8 @@ namespace Examples
             Console.WriteLine("  named: " + Show((mxArray_tag*)Module1.GetDataTransportHandle((void*)name, error, 256)));
             long handle = Module1.GetDataTransportHandle((void*)missing, error, 256);
             Console.WriteLine("  unknown name: " + handle + ", \"" + new string(error) + "\"");
+            Marshal.FreeHGlobal(name);
+            Marshal.FreeHGlobal(missing);
             ulong* matrixDims = stackalloc ulong[] { 2, 3 };
             mxArray_tag* matrix = Module1.mxCreateNumericArray(2, matrixDims, mxClassID.mxINT16_CLASS);
             for (short i = 0; i < 6; i++) ((short*)Module1.mxGetData(matrix))[i] = (short)(i + 1);

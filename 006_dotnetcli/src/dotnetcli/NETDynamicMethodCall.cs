@@ -37,33 +37,39 @@ namespace dotnetcli
                 plhs[i] = null;
             }
             byte[] name = System.Text.Encoding.UTF8.GetBytes(methInfo.Name + "\0");
-            fixed (byte* methodName = name)
+            try
             {
-                Module1.cosCallMethod(((NETObjectAdapter)obj).cosObject, (sbyte*)methodName, nlhs, plhs, nrhs, prhs);
-            }
-
-            object result = null;
-            int output = 0;
-            if (hasReturn)
-            {
-                result = toType(NETMxArrayUtilities.convertMxArrayToNetObject(plhs[output++]), methInfo.ReturnType);
-            }
-            for (int i = 0; i < parameters.Length; i++)
-            {
-                if (parameters[i].ParameterType.IsByRef)
+                fixed (byte* methodName = name)
                 {
-                    inputs[i] = toType(NETMxArrayUtilities.convertMxArrayToNetObject(plhs[output++]), parameters[i].ParameterType.GetElementType());
+                    Module1.cosCallMethod(((NETObjectAdapter)obj).cosObject, (sbyte*)methodName, nlhs, plhs, nrhs, prhs);
+                }
+
+                object result = null;
+                int output = 0;
+                if (hasReturn)
+                {
+                    result = toType(NETMxArrayUtilities.convertMxArrayToNetObject(plhs[output++]), methInfo.ReturnType);
+                }
+                for (int i = 0; i < parameters.Length; i++)
+                {
+                    if (parameters[i].ParameterType.IsByRef)
+                    {
+                        inputs[i] = toType(NETMxArrayUtilities.convertMxArrayToNetObject(plhs[output++]), parameters[i].ParameterType.GetElementType());
+                    }
+                }
+                return result;
+            }
+            finally
+            {
+                for (int i = 0; i < nrhs; i++)
+                {
+                    Module1.mxDestroyArray(prhs[i]);
+                }
+                for (int i = 0; i < nlhs; i++)
+                {
+                    Module1.mxDestroyArray(plhs[i]);
                 }
             }
-            for (int i = 0; i < nrhs; i++)
-            {
-                Module1.mxDestroyArray(prhs[i]);
-            }
-            for (int i = 0; i < nlhs; i++)
-            {
-                Module1.mxDestroyArray(plhs[i]);
-            }
-            return result;
         }
 
         /// <summary>
