@@ -17,7 +17,7 @@ namespace Examples
         void Twice(ref int n);
     }
 
-    // Parts 005 + 006: the example plays the host (the numeric engine) on the stand-in host runtime and calls
+    // dotnetcli: the example plays the host (the numeric engine) on the stand-in host runtime and calls
     // Module1's entry points as the host would, one section a job.
     static unsafe class DotnetcliExample
     {

@@ -6,7 +6,7 @@ using Mathworks.MdcsServiceProxy;
 
 namespace Examples
 {
-    // Part 003: the MDCS service client, made from the App.config endpoint and from a binding and an address.
+    // Mathworks.MdcsServiceProxy: the MDCS service client, made from the App.config endpoint and from a binding and an address.
     static class MdcsExample
     {
         static evaluateTaskRequest Task(int task, int exitCode, string log)

@@ -3,7 +3,7 @@ using target.dotnet;
 
 namespace Examples
 {
-    // Part 002: the plug-in author's tool, loaded through ExecutionToolFactory as a host would.
+    // target.dotnet: the plug-in author's tool, loaded through ExecutionToolFactory as a host would.
     public class ExampleTool : DebugIOTool
     {
         public override bool StartApplication() { Console.WriteLine("ExampleTool starts " + Application); return true; }

@@ -5,7 +5,7 @@ using Mathworks.Distcomp.DotnetUtilities;
 
 namespace Examples
 {
-    // Part 001: a DisposableClass subclass and the timestamped trace listeners.
+    // Mathworks.Distcomp.DotnetUtilities: a DisposableClass subclass and the timestamped trace listeners.
     static class UtilitiesExample
     {
         class Resource : DisposableClass

@@ -5,7 +5,7 @@ using System.Xml;
 using XfoDotNetCtl;
 
 namespace Examples {
-    // Part 004: XfoObj formats XML through the engine (here its stand-in, stubs/XfoInterface74).
+    // XfoDotNetCtl: XfoObj formats XML through the engine (here its stand-in, stubs/XfoInterface74).
     static class XfoExample {
         static XmlDocument Load(string path) {
             var doc = new XmlDocument();
