@@ -18,7 +18,7 @@ namespace Examples
     }
 
     // dotnetcli: the example plays the host (the numeric engine) on the stand-in host runtime and calls
-    // Module1's entry points as the host would, one section a job.
+    // Module1's entry points as the host would.
     static unsafe class DotnetcliExample
     {
         static double scale = 1;
@@ -27,7 +27,7 @@ namespace Examples
         {
             char* error = stackalloc char[256];
 
-            Console.WriteLine("D1 data transport");
+            Console.WriteLine("data transport");
             Module1.SetStaticTransportData(Doubles(1, 2, 3), error, 256);
             Console.WriteLine("  static: " + Show((mxArray_tag*)Module1.GetTransportDataHandle(error, 256)));
             AppDomain.CurrentDomain.SetData("transport", new DataTransport());
@@ -48,7 +48,7 @@ namespace Examples
             Module1.SetStaticTransportData(cells, error, 256);
             Console.WriteLine("  jagged: " + Show(cells) + " -> " + DataTransport.Data.GetType().Name + " " + Text(DataTransport.Data));
 
-            Console.WriteLine("D2 conversions");
+            Console.WriteLine("conversions");
             foreach (object value in new object[] { 2.5, 7, true, "text", new[] { 1.5, 2.5 }, new[] { new[] { 1.5, 2 }, new[] { 3.0 } }, new byte[2, 2, 2] { { { 1, 2 }, { 3, 4 } }, { { 5, 6 }, { 7, 8 } } } })
             {
                 mxArray_tag* array = NETCliConversions.convertNetObjectToMxArray(value);
@@ -57,7 +57,7 @@ namespace Examples
                     NETMxArrayUtilities.getNetTypeFromMxArray(array).Name, Text(back), Module1.IsJaggedArrayMxArray(array));
             }
 
-            Console.WriteLine("D3 console redirection");
+            Console.WriteLine("console redirection");
             var commandWindow = new MemoryStream();
             TextWriter output = Console.Out, errors = Console.Error;
             Module1.commandWindow = commandWindow;
@@ -68,7 +68,7 @@ namespace Examples
             Console.SetError(errors);
             Console.WriteLine("  the command window got: " + Encoding.UTF8.GetString(commandWindow.ToArray()).TrimEnd().Replace("\n", " | "));
 
-            Console.WriteLine("D4 a host class implementing a .NET interface");
+            Console.WriteLine("a host class implementing a .NET interface");
             COSClass* cls = Module1.DefineHostClass("Calculator", new[] { typeof(ICalculator).AssemblyQualifiedName }, new Dictionary<string, HostMethod>
             {
                 { "Add", (self, nlhs, plhs, nrhs, prhs) => plhs[0] = Doubles(Number(prhs[0]) + Number(prhs[1])) },
@@ -84,7 +84,7 @@ namespace Examples
             object second = NETInterfaceImplFactory.createObject(Module1.NewHostObject(cls));
             Console.WriteLine("  {0}; a second object reuses it: {1}", calculator.GetType().FullName, second.GetType() == calculator.GetType());
 
-            Console.WriteLine("D5 adapters and handles");
+            Console.WriteLine("adapters and handles");
             var target = new object();
             NETObjectAdapter adapter = Module1.GetOrCreateAdapter(target, Module1.NewHostObject(cls));
             Console.WriteLine("  same adapter twice: {0}, found: {1}", adapter == Module1.GetOrCreateAdapter(target, null),
@@ -99,7 +99,7 @@ namespace Examples
             Module1.FreeTypeHandle(typeSlot);
             Console.WriteLine(", freed: " + (*(long*)typeSlot == 0));
 
-            Console.WriteLine("D6 assemblies and types");
+            Console.WriteLine("assemblies and types");
             Console.WriteLine("  namespaces of the dynamic types' assembly: " + string.Join(", ", Module1.GetNamespaceMap(calculator.GetType().Assembly).Keys));
             Console.WriteLine("  IsNullableType(int?) {0}, IsDelegateType(Action) {1}, IsJaggedArrayType(int[][]) {2}, IsDictionaryType(Dictionary<string, int>) {3}",
                 Module1.IsNullableType(typeof(int?)), Module1.IsDelegateType(typeof(Action)), Module1.IsJaggedArrayType(typeof(int[][])),
@@ -114,7 +114,7 @@ namespace Examples
             Console.WriteLine("  int[][]: rank {0}, element {1}; CountArrayRank(new double[2, 3]) {2}", rank, element.Name,
                 Module1.CountArrayRank(new double[2, 3]));
 
-            Console.WriteLine("D7 helpers");
+            Console.WriteLine("helpers");
             ulong index = Module1.utDbl2Index(42);
             Console.Write("  utDbl2Index(42) = " + index);
             index = Module1.utDbl2Index(-1);
@@ -123,7 +123,7 @@ namespace Examples
                 Module1.IsPunctuation((sbyte)'!'), Module1.IsSpace((sbyte)' '), Module1.IsSpace((sbyte)'a'));
             Console.WriteLine("  runtime: " + new string(Module1.GetDetailedVersion()));
 
-            Console.WriteLine("D8 start-up, exit callbacks, exception records");
+            Console.WriteLine("start-up, exit callbacks, exception records");
             LanguageSupport* module = (LanguageSupport*)Module1.@new(8);
             Module1.InitLoadErrorSlot(module);
             Console.Write("  ready before LoadModule: " + Module1.IsRuntimeReady());

@@ -27,10 +27,10 @@ namespace Examples {
                 xfo.AddOptionFileURI("settings-a.xml");
                 xfo.AddOptionFileURI("settings-b.xml");
                 xfo.SetFontAlias("Helvetica", "Arial");
-                Console.WriteLine($"X6 settings read back: PdfVersion={xfo.PdfVersion} TwoPassFormatting={xfo.TwoPassFormatting} " +
+                Console.WriteLine($"settings read back: PdfVersion={xfo.PdfVersion} TwoPassFormatting={xfo.TwoPassFormatting} " +
                     $"option files={xfo.OptionFileCount} ({xfo.GetOptionFileURI(0)}, {xfo.GetOptionFileURI(1)})");
                 xfo.clear();
-                Console.WriteLine($"   after clear(): PdfVersion={xfo.PdfVersion} option files={xfo.OptionFileCount}");
+                Console.WriteLine($"  after clear(): PdfVersion={xfo.PdfVersion} option files={xfo.OptionFileCount}");
 
                 xfo.XmlDomDocument = Load(doc);
                 xfo.XmlDomStylesheet = Load(style);
@@ -38,16 +38,16 @@ namespace Examples {
                 xfo.OutputFOPath = fo;
                 xfo.OutputFilePath = output;
                 xfo.Execute();
-                Console.WriteLine($"X1 Execute(document, stylesheet, title=Facts): {xfo.FormattedPages} pages -> {output}, FO -> {fo}");
+                Console.WriteLine($"Execute(document, stylesheet, title=Facts): {xfo.FormattedPages} pages -> {output}, FO -> {fo}");
 
                 xfo.XmlDomDocument = null;
                 xfo.DocumentURI = fo;
                 xfo.Execute();
-                Console.WriteLine($"X2 Execute(DocumentURI={Path.GetFileName(fo)}): {xfo.FormattedPages} pages -> {output}");
+                Console.WriteLine($"Execute(DocumentURI={Path.GetFileName(fo)}): {xfo.FormattedPages} pages -> {output}");
 
                 xfo.OnFormatPage += page => { Console.Write($" formatted {page},"); return 0; };
                 xfo.OnRenderPage += (page, emf, width, height) => { Console.Write($" rendered {page};"); return 0; };
-                Console.Write("X3 Render(FO stream):");
+                Console.Write("Render(FO stream):");
                 using (var input = File.OpenRead(fo))
                     xfo.Render(input, new MemoryStream());
                 Console.WriteLine($" {xfo.FormattedPages} pages");
@@ -57,10 +57,10 @@ namespace Examples {
                 } catch (XfoException e) {
                     var errors = new ArrayList();
                     xfo.GetFormattingError(errors);
-                    Console.WriteLine($"X3 Render(not XSL-FO): XfoException level {e.ErrorLevel} code {e.ErrorCode}: {e.Message} ({errors.Count} message)");
+                    Console.WriteLine($"Render(not XSL-FO): XfoException level {e.ErrorLevel} code {e.ErrorCode}: {e.Message} ({errors.Count} message)");
                 }
 
-                Console.Write("X4 Render(XML, XSLT):");
+                Console.Write("Render(XML, XSLT):");
                 using (var input = File.OpenRead(doc))
                 using (var xslt = File.OpenRead(style))
                     xfo.Render(input, xslt, new MemoryStream());
@@ -71,7 +71,7 @@ namespace Examples {
                 xfo.XmlDomDocument = Load(doc);
                 xfo.BaseURI = doc;
                 xfo.Execute();
-                Console.WriteLine($"X5 Execute(no stylesheet, <?xml-stylesheet?> of {Path.GetFileName(doc)}): {xfo.FormattedPages} pages");
+                Console.WriteLine($"Execute(no stylesheet, <?xml-stylesheet?> of {Path.GetFileName(doc)}): {xfo.FormattedPages} pages");
             }
             Console.WriteLine(output + ":");
             Console.Write(File.ReadAllText(output));
