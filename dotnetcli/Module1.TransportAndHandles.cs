@@ -1,6 +1,6 @@
 internal partial class Module1
 {
-	internal static unsafe void CopyContainerHead(solrito.container.Support.SupportBlob4* self /* this */, solrito.container.UlongAllocator* allocator, ulong* p, ulong n)
+	internal static unsafe void CopyContainerHead(mwboost.container.Support.SupportBlob4* self /* this */, mwboost.container.UlongAllocator* allocator, ulong* p, ulong n)
 	{
 		ulong* element;
 		ulong* head = AsUlongPointer(UnwrapUlongBlock(*(long*)self));
@@ -10,7 +10,7 @@ internal partial class Module1
 			*(long*)p = *(long*)element;
 		}
 	}
-	internal static unsafe void CopyStringHead(solrito.container.Support.SupportBlob3* self /* this */, solrito.container.StringPtrAllocator* allocator, MathWorks.String.StringElementPtr* p, ulong n)
+	internal static unsafe void CopyStringHead(mwboost.container.Support.SupportBlob3* self /* this */, mwboost.container.StringPtrAllocator* allocator, MathWorks.String.StringElementPtr* p, ulong n)
 	{
 		MathWorks.String.StringElementPtr* element;
 		MathWorks.String.StringElementPtr* head = AsStringPtrPointer(UnwrapStringBlock(*(long*)self));
@@ -21,7 +21,7 @@ internal partial class Module1
 			*(long*)element = 0L;
 		}
 	}
-	internal static unsafe void ReleaseStringHead(solrito.container.Support.SupportBlob10* head)
+	internal static unsafe void ReleaseStringHead(mwboost.container.Support.SupportBlob10* head)
 	{
 		MathWorks.String.StringElementPtr* ptr = (MathWorks.String.StringElementPtr*)(*(long*)head);
 		ulong address = (ulong)(*(long*)ptr);
@@ -207,7 +207,7 @@ internal partial class Module1
 	{
 		return self;
 	}
-	internal static unsafe solrito.exception_detail.clone_base* CloneExceptionAjv(foundation.core.except.MemoryBlock81* source)
+	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAjv(foundation.core.except.MemoryBlock81* source)
 	{
 		foundation.core.except.MemoryBlock81* memory = (foundation.core.except.MemoryBlock81*)@new(192uL);
 		bool flag = false;
@@ -218,7 +218,7 @@ internal partial class Module1
 			{
 				result = CopyMemoryBlock81(memory, source);
 				flag = true;
-				return (solrito.exception_detail.clone_base*)result;
+				return (mwboost.exception_detail.clone_base*)result;
 			}
 			result = null;
 			flag = true;
@@ -230,13 +230,13 @@ internal partial class Module1
 				delete(memory, 192uL);
 			}
 		}
-		return (solrito.exception_detail.clone_base*)result;
+		return (mwboost.exception_detail.clone_base*)result;
 	}
 	internal static unsafe sbyte* GetExceptionMessageAjv(foundation.core.except.MemoryBlock81* source)
 	{
 		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
 	}
-	internal static unsafe solrito.exception_detail.clone_base* CloneExceptionAju(foundation.core.except.MemoryBlock79* source)
+	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAju(foundation.core.except.MemoryBlock79* source)
 	{
 		foundation.core.except.MemoryBlock79* memory = (foundation.core.except.MemoryBlock79*)@new(192uL);
 		bool flag = false;
@@ -247,7 +247,7 @@ internal partial class Module1
 			{
 				result = CopyMemoryBlock79(memory, source);
 				flag = true;
-				return (solrito.exception_detail.clone_base*)result;
+				return (mwboost.exception_detail.clone_base*)result;
 			}
 			result = null;
 			flag = true;
@@ -259,7 +259,7 @@ internal partial class Module1
 				delete(memory, 192uL);
 			}
 		}
-		return (solrito.exception_detail.clone_base*)result;
+		return (mwboost.exception_detail.clone_base*)result;
 	}
 	internal static unsafe sbyte* GetExceptionMessageAju(foundation.core.except.MemoryBlock79* source)
 	{
@@ -385,7 +385,7 @@ internal partial class Module1
 		*(long*)self = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt64();
 		return self;
 	}
-	internal static unsafe MathWorks.String.StringElementPtr* GetStringElementAt(solrito.container.ContainerBlob11* self /* this */, ulong n)
+	internal static unsafe MathWorks.String.StringElementPtr* GetStringElementAt(mwboost.container.ContainerBlob11* self /* this */, ulong n)
 	{
 		return (MathWorks.String.StringElementPtr*)((long)(n * 8) + *(long*)self);
 	}
@@ -430,7 +430,7 @@ internal partial class Module1
 		AssignMessage((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
 		return self;
 	}
-	internal static unsafe solrito.exception_detail.clone_base* CloneExceptionAmu(foundation.core.except.ExceptionBlock5* source)
+	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAmu(foundation.core.except.ExceptionBlock5* source)
 	{
 		foundation.core.except.ExceptionBlock5* memory = (foundation.core.except.ExceptionBlock5*)@new(192uL);
 		bool flag = false;
@@ -441,7 +441,7 @@ internal partial class Module1
 			{
 				result = CopyExceptionBlock5(memory, source);
 				flag = true;
-				return (solrito.exception_detail.clone_base*)result;
+				return (mwboost.exception_detail.clone_base*)result;
 			}
 			result = null;
 			flag = true;
@@ -453,13 +453,13 @@ internal partial class Module1
 				delete(memory, 192uL);
 			}
 		}
-		return (solrito.exception_detail.clone_base*)result;
+		return (mwboost.exception_detail.clone_base*)result;
 	}
 	internal static unsafe sbyte* GetExceptionMessageAmu(foundation.core.except.ExceptionBlock5* source)
 	{
 		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
 	}
-	internal static unsafe solrito.exception_detail.clone_base* CloneExceptionAmt(foundation.core.except.ExceptionBlock4* source)
+	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAmt(foundation.core.except.ExceptionBlock4* source)
 	{
 		foundation.core.except.ExceptionBlock4* memory = (foundation.core.except.ExceptionBlock4*)@new(192uL);
 		bool flag = false;
@@ -470,7 +470,7 @@ internal partial class Module1
 			{
 				result = CopyExceptionBlock4(memory, source);
 				flag = true;
-				return (solrito.exception_detail.clone_base*)result;
+				return (mwboost.exception_detail.clone_base*)result;
 			}
 			result = null;
 			flag = true;
@@ -482,13 +482,13 @@ internal partial class Module1
 				delete(memory, 192uL);
 			}
 		}
-		return (solrito.exception_detail.clone_base*)result;
+		return (mwboost.exception_detail.clone_base*)result;
 	}
 	internal static unsafe sbyte* GetExceptionMessageAmt(foundation.core.except.ExceptionBlock4* source)
 	{
 		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
 	}
-	internal static unsafe solrito.exception_detail.clone_base* CloneExceptionAms(foundation.core.except.ExceptionBlock3* source)
+	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAms(foundation.core.except.ExceptionBlock3* source)
 	{
 		foundation.core.except.ExceptionBlock3* memory = (foundation.core.except.ExceptionBlock3*)@new(192uL);
 		bool flag = false;
@@ -499,7 +499,7 @@ internal partial class Module1
 			{
 				result = CopyExceptionBlock3(memory, source);
 				flag = true;
-				return (solrito.exception_detail.clone_base*)result;
+				return (mwboost.exception_detail.clone_base*)result;
 			}
 			result = null;
 			flag = true;
@@ -511,13 +511,13 @@ internal partial class Module1
 				delete(memory, 192uL);
 			}
 		}
-		return (solrito.exception_detail.clone_base*)result;
+		return (mwboost.exception_detail.clone_base*)result;
 	}
 	internal static unsafe sbyte* GetExceptionMessageAms(foundation.core.except.ExceptionBlock3* source)
 	{
 		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
 	}
-	internal static unsafe solrito.exception_detail.clone_base* CloneExceptionAmr(foundation.core.except.ExceptionBlock2* source)
+	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAmr(foundation.core.except.ExceptionBlock2* source)
 	{
 		foundation.core.except.ExceptionBlock2* memory = (foundation.core.except.ExceptionBlock2*)@new(192uL);
 		bool flag = false;
@@ -528,7 +528,7 @@ internal partial class Module1
 			{
 				result = CopyExceptionBlock2(memory, source);
 				flag = true;
-				return (solrito.exception_detail.clone_base*)result;
+				return (mwboost.exception_detail.clone_base*)result;
 			}
 			result = null;
 			flag = true;
@@ -540,13 +540,13 @@ internal partial class Module1
 				delete(memory, 192uL);
 			}
 		}
-		return (solrito.exception_detail.clone_base*)result;
+		return (mwboost.exception_detail.clone_base*)result;
 	}
 	internal static unsafe sbyte* GetExceptionMessageAmr(foundation.core.except.ExceptionBlock2* source)
 	{
 		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
 	}
-	internal static unsafe solrito.exception_detail.clone_base* CloneExceptionAmq(foundation.core.except.ExceptionBlock1* source)
+	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAmq(foundation.core.except.ExceptionBlock1* source)
 	{
 		foundation.core.except.ExceptionBlock1* memory = (foundation.core.except.ExceptionBlock1*)@new(192uL);
 		bool flag = false;
@@ -557,7 +557,7 @@ internal partial class Module1
 			{
 				result = CopyExceptionBlock1(memory, source);
 				flag = true;
-				return (solrito.exception_detail.clone_base*)result;
+				return (mwboost.exception_detail.clone_base*)result;
 			}
 			result = null;
 			flag = true;
@@ -569,13 +569,13 @@ internal partial class Module1
 				delete(memory, 192uL);
 			}
 		}
-		return (solrito.exception_detail.clone_base*)result;
+		return (mwboost.exception_detail.clone_base*)result;
 	}
 	internal static unsafe sbyte* GetExceptionMessageAmq(foundation.core.except.ExceptionBlock1* source)
 	{
 		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
 	}
-	internal static unsafe solrito.exception_detail.clone_base* CloneExceptionAmp(foundation.core.except.MemoryBlock61* source)
+	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAmp(foundation.core.except.MemoryBlock61* source)
 	{
 		foundation.core.except.MemoryBlock61* memory = (foundation.core.except.MemoryBlock61*)@new(192uL);
 		bool flag = false;
@@ -586,7 +586,7 @@ internal partial class Module1
 			{
 				result = CopyMemoryBlock61(memory, source);
 				flag = true;
-				return (solrito.exception_detail.clone_base*)result;
+				return (mwboost.exception_detail.clone_base*)result;
 			}
 			result = null;
 			flag = true;
@@ -598,7 +598,7 @@ internal partial class Module1
 				delete(memory, 192uL);
 			}
 		}
-		return (solrito.exception_detail.clone_base*)result;
+		return (mwboost.exception_detail.clone_base*)result;
 	}
 	internal static unsafe sbyte* GetExceptionMessageAmp(foundation.core.except.MemoryBlock61* source)
 	{

@@ -519,6 +519,8 @@ namespace mwboost.container
     internal struct pt { }
     internal struct py { }
     internal struct runtime_error { }
+    internal struct StringPtrAllocator { }
+    internal struct UlongAllocator { }
     internal struct value_init_t { }
 }
 
@@ -526,6 +528,7 @@ namespace mwboost.container.Support
 {
     internal struct gi { }
     internal struct SupportBlob1 { }
+    internal struct SupportBlob10 { }
     internal struct SupportBlob2 { }
     internal struct SupportBlob3 { }
     internal struct SupportBlob4 { }
@@ -672,25 +675,6 @@ namespace resource_core.GenericMsgIDHolder
 namespace RuntimeUnit
 {
     internal struct __clr_placement_new_t { }
-}
-
-namespace solrito.container
-{
-    internal struct ContainerBlob11 { }
-    internal struct StringPtrAllocator { }
-    internal struct UlongAllocator { }
-}
-
-namespace solrito.container.Support
-{
-    internal struct SupportBlob10 { }
-    internal struct SupportBlob3 { }
-    internal struct SupportBlob4 { }
-}
-
-namespace solrito.exception_detail
-{
-    internal struct clone_base { }
 }
 
 namespace StringUnit

@@ -1,5 +1,5 @@
 // Stand-in for the host's native runtime: its message ids (resource_core.BaseMsgID and every catalog key and error id
-// built on it) and its exception records (foundation.core.except, cloned as mwboost/solrito clone_base), as the
+// built on it) and its exception records (foundation.core.except, cloned as mwboost clone_base), as the
 // module's thunks use them: copy-construct, assign, destroy, read the message text, throw.
 // A record is a block of unmanaged memory whose first word points to its message text, a NUL-terminated string it
 // owns. Each name below is the host's entry point for one record type; they all do the same, so each forwards to one
