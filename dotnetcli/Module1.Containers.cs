@@ -142,13 +142,13 @@ internal partial class Module1
 
     internal unsafe static void DestroyMissingNotSupported(MATLAB.@string.MissingNotSupported* a)
     {
-        syy((resource_core.BaseMsgID*)a);
+        DestroyMessageId((resource_core.BaseMsgID*)a);
     }
 
     [SpecialName]
     internal unsafe static MATLAB.@string.MissingNotSupported* CopyAssignMissingNotSupported(MATLAB.@string.MissingNotSupported* a, MATLAB.@string.MissingNotSupported* A_0)
     {
-        syz((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
+        AssignMessageId((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
         return a;
     }
 
@@ -218,7 +218,7 @@ internal partial class Module1
         {
             if (result != null)
             {
-                result2 = ocj(result, a);
+                result2 = CopyConstruct(result, a);
             }
             else
             {
@@ -238,7 +238,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock33* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static void DestroyStdKw(NativeLayouts.kw* a)
@@ -390,7 +390,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyMsgIdWithFlags(resource_core.GenericMsgIDHolder.MsgID* a, uint A_0)
     {
-        syy((resource_core.BaseMsgID*)a);
+        DestroyMessageId((resource_core.BaseMsgID*)a);
         if ((A_0 & 1u) != 0u)
         {
             delete(a, 88uL);
@@ -412,7 +412,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyMsgId(resource_core.GenericMsgIDHolder.MsgID* a)
     {
-        syy((resource_core.BaseMsgID*)a);
+        DestroyMessageId((resource_core.BaseMsgID*)a);
     }
 
     internal unsafe static ulong* OffsetContainerKyData(mwboost.container.ContainerBlob12* a, ulong n)

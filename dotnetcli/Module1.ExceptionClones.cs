@@ -4,7 +4,7 @@ internal partial class Module1
 {
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock31 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock01 *source)
     {
@@ -13,7 +13,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock01* data_ = (foundation.core.except.MemoryBlock01*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rva(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -25,7 +25,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock01 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.ParseError *source)
     {
@@ -34,7 +34,7 @@ internal partial class Module1
             foundation.core.except.ParseError* data_ = (foundation.core.except.ParseError*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rvh(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -46,7 +46,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.ParseError *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock16 *source)
     {
@@ -55,7 +55,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock16* data_ = (foundation.core.except.MemoryBlock16*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rvo(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -67,7 +67,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock16 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock15 *source)
     {
@@ -76,7 +76,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock15* data_ = (foundation.core.except.MemoryBlock15*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rvv(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -88,7 +88,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock15 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock05 *source)
     {
@@ -97,7 +97,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock05* data_ = (foundation.core.except.MemoryBlock05*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rwc(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -109,7 +109,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock05 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock11 *source)
     {
@@ -118,7 +118,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock11* data_ = (foundation.core.except.MemoryBlock11*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rwj(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -130,7 +130,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock11 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock14 *source)
     {
@@ -139,7 +139,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock14* data_ = (foundation.core.except.MemoryBlock14*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rwq(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -151,7 +151,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock14 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock29 *source)
     {
@@ -160,7 +160,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock29* data_ = (foundation.core.except.MemoryBlock29*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rwx(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -172,7 +172,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock29 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock32 *source)
     {
@@ -181,7 +181,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock32* data_ = (foundation.core.except.MemoryBlock32*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rxe(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -193,7 +193,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock32 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock30 *source)
     {
@@ -202,7 +202,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock30* data_ = (foundation.core.except.MemoryBlock30*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rxl(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -214,7 +214,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock30 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.PermissionError *source)
     {
@@ -223,7 +223,7 @@ internal partial class Module1
             foundation.core.except.PermissionError* data_ = (foundation.core.except.PermissionError*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rxs(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -235,7 +235,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.PermissionError *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal void* PlacementNew(ulong size, void* _Where, az.__clr_placement_new_t tag)
     {
@@ -252,82 +252,82 @@ internal partial class Module1
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedDotNetInterfaceImpl *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedNonHandleInterfaceImplClass *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedCOMInterfaceImpl *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedInterfaceIndexers *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedInterfaceProperties *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedInterfaceEvents *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedGenericInterfaceImpl *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.UnsupportedGenericInterfaceMethods *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     [SpecialName()]
     unsafe static internal MATLAB.NET.UnsupportedDotNetInterfaceImpl* AssignFrom(MATLAB.NET.UnsupportedDotNetInterfaceImpl *target, MATLAB.NET.UnsupportedDotNetInterfaceImpl *source)
     {
-        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        AssignMessageId((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
         return target;
     }
     [SpecialName()]
     unsafe static internal MATLAB.NET.UnsupportedNonHandleInterfaceImplClass* AssignFrom(MATLAB.NET.UnsupportedNonHandleInterfaceImplClass *target, MATLAB.NET.UnsupportedNonHandleInterfaceImplClass *source)
     {
-        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        AssignMessageId((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
         return target;
     }
     [SpecialName()]
     unsafe static internal MATLAB.NET.UnsupportedCOMInterfaceImpl* AssignFrom(MATLAB.NET.UnsupportedCOMInterfaceImpl *target, MATLAB.NET.UnsupportedCOMInterfaceImpl *source)
     {
-        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        AssignMessageId((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
         return target;
     }
     [SpecialName()]
     unsafe static internal MATLAB.NET.UnsupportedInterfaceIndexers* AssignFrom(MATLAB.NET.UnsupportedInterfaceIndexers *target, MATLAB.NET.UnsupportedInterfaceIndexers *source)
     {
-        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        AssignMessageId((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
         return target;
     }
     [SpecialName()]
     unsafe static internal MATLAB.NET.UnsupportedInterfaceProperties* AssignFrom(MATLAB.NET.UnsupportedInterfaceProperties *target, MATLAB.NET.UnsupportedInterfaceProperties *source)
     {
-        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        AssignMessageId((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
         return target;
     }
     [SpecialName()]
     unsafe static internal MATLAB.NET.UnsupportedInterfaceEvents* AssignFrom(MATLAB.NET.UnsupportedInterfaceEvents *target, MATLAB.NET.UnsupportedInterfaceEvents *source)
     {
-        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        AssignMessageId((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
         return target;
     }
     [SpecialName()]
     unsafe static internal MATLAB.NET.UnsupportedGenericInterfaceImpl* AssignFrom(MATLAB.NET.UnsupportedGenericInterfaceImpl *target, MATLAB.NET.UnsupportedGenericInterfaceImpl *source)
     {
-        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        AssignMessageId((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
         return target;
     }
     [SpecialName()]
     unsafe static internal MATLAB.NET.UnsupportedGenericInterfaceMethods* AssignFrom(MATLAB.NET.UnsupportedGenericInterfaceMethods *target, MATLAB.NET.UnsupportedGenericInterfaceMethods *source)
     {
-        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        AssignMessageId((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
         return target;
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock13 *source)
@@ -337,7 +337,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock13* data_ = (foundation.core.except.MemoryBlock13*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = sag(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -349,7 +349,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock13 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock12 *source)
     {
@@ -358,7 +358,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock12* data_ = (foundation.core.except.MemoryBlock12*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = sae(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -370,7 +370,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock12 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock18 *source)
     {
@@ -379,7 +379,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock18* data_ = (foundation.core.except.MemoryBlock18*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = sac(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -391,7 +391,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock18 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock20 *source)
     {
@@ -400,7 +400,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock20* data_ = (foundation.core.except.MemoryBlock20*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = saa(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -412,7 +412,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock20 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock19 *source)
     {
@@ -421,7 +421,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock19* data_ = (foundation.core.except.MemoryBlock19*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rzy(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -433,7 +433,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock19 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock07 *source)
     {
@@ -442,7 +442,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock07* data_ = (foundation.core.except.MemoryBlock07*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rzw(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -454,7 +454,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock07 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock21 *source)
     {
@@ -463,7 +463,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock21* data_ = (foundation.core.except.MemoryBlock21*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rzu(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -475,7 +475,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock21 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock09 *source)
     {
@@ -484,7 +484,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock09* data_ = (foundation.core.except.MemoryBlock09*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = rzs(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -496,7 +496,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock09 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal void* PlacementNew(ulong size, void* _Where, z.__clr_placement_new_t tag)
     {
@@ -508,35 +508,35 @@ internal partial class Module1
     }
     unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_CLRException.key_InvokeGenericMethod *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.NoGenericMethod *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.NoMatchingGenericMethod *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_InvokeGenericMethod.key_NonStatic *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_InvokeGenericMethod.key_Static *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.INVALIDOBJECT *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.invokeStaticGenericMethod *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(MATLAB.NET.InvalidClassName *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryError *source)
     {
@@ -545,7 +545,7 @@ internal partial class Module1
             foundation.core.except.MemoryError* data_ = (foundation.core.except.MemoryError*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = sfk(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -557,7 +557,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryError *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock24 *source)
     {
@@ -566,7 +566,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock24* data_ = (foundation.core.except.MemoryBlock24*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = sfr(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -578,7 +578,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock24 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock66 *source)
     {
@@ -587,7 +587,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock66* data_ = (foundation.core.except.MemoryBlock66*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = sfy(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -599,7 +599,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock66 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock65 *source)
     {
@@ -608,7 +608,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock65* data_ = (foundation.core.except.MemoryBlock65*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = sgf(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -620,7 +620,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock65 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.SchemaError *source)
     {
@@ -629,7 +629,7 @@ internal partial class Module1
             foundation.core.except.SchemaError* data_ = (foundation.core.except.SchemaError*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = sgm(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -641,7 +641,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.SchemaError *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.FormatError *source)
     {
@@ -650,7 +650,7 @@ internal partial class Module1
             foundation.core.except.FormatError* data_ = (foundation.core.except.FormatError*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = sgt(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -662,7 +662,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.FormatError *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock60 *source)
     {
@@ -671,7 +671,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock60* data_ = (foundation.core.except.MemoryBlock60*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = sha(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -683,7 +683,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock60 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.ConversionError *source)
     {
@@ -692,7 +692,7 @@ internal partial class Module1
             foundation.core.except.ConversionError* data_ = (foundation.core.except.ConversionError*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = shh(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -704,7 +704,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.ConversionError *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal void* PlacementNew(ulong size, void* _Where, ae.__clr_placement_new_t tag)
     {
@@ -712,11 +712,11 @@ internal partial class Module1
     }
     unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_NetConversion.key_UndefinedConversion *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_NetConversion.key_NonRectJaggedArray *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock83 *source)
     {
@@ -725,7 +725,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock83* data_ = (foundation.core.except.MemoryBlock83*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = siy(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -737,7 +737,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock83 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock90 *source)
     {
@@ -746,7 +746,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock90* data_ = (foundation.core.except.MemoryBlock90*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = sjf(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -758,7 +758,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock90 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal void* PlacementNew(ulong size, void* _Where, ba.__clr_placement_new_t tag)
     {
@@ -791,7 +791,7 @@ internal partial class Module1
             foundation.core.except.CastError* data_ = (foundation.core.except.CastError*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = skg(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -803,7 +803,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.CastError *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal void* PlacementNew(ulong size, void* _Where, ac.__clr_placement_new_t tag)
     {
@@ -815,22 +815,22 @@ internal partial class Module1
     }
     unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_NetConversion.key_NullableTypeConversion *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     unsafe static internal void ReleaseResources(component_MATLAB.component_NET.catalog_NetConversion.key_NullableConversion *id)
     {
-        syy((resource_core.BaseMsgID*) id);
+        DestroyMessageId((resource_core.BaseMsgID*) id);
     }
     [SpecialName()]
     unsafe static internal component_MATLAB.component_NET.catalog_NetConversion.key_NullableTypeConversion* AssignFrom(component_MATLAB.component_NET.catalog_NetConversion.key_NullableTypeConversion *target, component_MATLAB.component_NET.catalog_NetConversion.key_NullableTypeConversion *source)
     {
-        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        AssignMessageId((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
         return target;
     }
     [SpecialName()]
     unsafe static internal component_MATLAB.component_NET.catalog_NetConversion.key_NullableConversion* AssignFrom(component_MATLAB.component_NET.catalog_NetConversion.key_NullableConversion *target, component_MATLAB.component_NET.catalog_NetConversion.key_NullableConversion *source)
     {
-        syz((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
+        AssignMessageId((resource_core.BaseMsgID*) target, (resource_core.BaseMsgID*) source);
         return target;
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock84 *source)
@@ -840,7 +840,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock84* data_ = (foundation.core.except.MemoryBlock84*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = slm(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -852,7 +852,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock84 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.MemoryBlock85 *source)
     {
@@ -861,7 +861,7 @@ internal partial class Module1
             foundation.core.except.MemoryBlock85* data_ = (foundation.core.except.MemoryBlock85*) @new(192);
             try {
                 if (null != data_) {
-                    retVal = slk(data_, source);
+                    retVal = CopyConstruct(data_, source);
                     return (mwboost.exception_detail.clone_base*) retVal;
                 }
                 return (mwboost.exception_detail.clone_base*)null;
@@ -873,7 +873,7 @@ internal partial class Module1
     }
     unsafe static internal sbyte* GetExceptionMessage(foundation.core.except.MemoryBlock85 *exception)
     {
-        return tbu((foundation.core.except.IException*) exception);
+        return GetExceptionWhat((foundation.core.except.IException*) exception);
     }
     unsafe static internal void* PlacementNew(ulong size, void* _Where, ah.__clr_placement_new_t tag)
     {

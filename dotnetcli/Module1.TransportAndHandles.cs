@@ -188,13 +188,13 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe component_MATLAB.component_NET.catalog_NetConversion.key_DictionaryKeysMustBeSameType* AssignDictionaryKeyError(component_MATLAB.component_NET.catalog_NetConversion.key_DictionaryKeysMustBeSameType* self, component_MATLAB.component_NET.catalog_NetConversion.key_DictionaryKeysMustBeSameType* other)
 	{
-		AssignMessage((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
+		AssignMessageId((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
 		return self;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe component_MATLAB.component_NET.catalog_NetConversion.key_DictionaryValuesMustBeSameType* AssignDictionaryValueError(component_MATLAB.component_NET.catalog_NetConversion.key_DictionaryValuesMustBeSameType* self, component_MATLAB.component_NET.catalog_NetConversion.key_DictionaryValuesMustBeSameType* other)
 	{
-		AssignMessage((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
+		AssignMessageId((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
 		return self;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
@@ -216,7 +216,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				result = CopyMemoryBlock81(memory, source);
+				result = CopyConstruct(memory, source);
 				flag = true;
 				return (mwboost.exception_detail.clone_base*)result;
 			}
@@ -234,7 +234,7 @@ internal partial class Module1
 	}
 	internal static unsafe sbyte* GetExceptionMessageAjv(foundation.core.except.MemoryBlock81* source)
 	{
-		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
+		return GetExceptionWhat((foundation.core.except.IException*)source);
 	}
 	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAju(foundation.core.except.MemoryBlock79* source)
 	{
@@ -245,7 +245,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				result = CopyMemoryBlock79(memory, source);
+				result = CopyConstruct(memory, source);
 				flag = true;
 				return (mwboost.exception_detail.clone_base*)result;
 			}
@@ -263,7 +263,7 @@ internal partial class Module1
 	}
 	internal static unsafe sbyte* GetExceptionMessageAju(foundation.core.except.MemoryBlock79* source)
 	{
-		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
+		return GetExceptionWhat((foundation.core.except.IException*)source);
 	}
 	internal static unsafe void* DeleteProtectedMxArray(Mprotected_mxArray* self /* this */, uint flags)
 	{
@@ -397,37 +397,37 @@ internal partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe component_MATLAB.component_NET.catalog_CLRException.key_MethodInvoke* AssignMethodInvokeKey(component_MATLAB.component_NET.catalog_CLRException.key_MethodInvoke* self, component_MATLAB.component_NET.catalog_CLRException.key_MethodInvoke* other)
 	{
-		AssignMessage((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
+		AssignMessageId((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
 		return self;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe MATLAB.NET.EMPTYOBJECT* AssignEmptyObject(MATLAB.NET.EMPTYOBJECT* self, MATLAB.NET.EMPTYOBJECT* other)
 	{
-		AssignMessage((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
+		AssignMessageId((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
 		return self;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe MATLAB.NET.InvalidParameterName* AssignInvalidParameterName(MATLAB.NET.InvalidParameterName* self, MATLAB.NET.InvalidParameterName* other)
 	{
-		AssignMessage((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
+		AssignMessageId((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
 		return self;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe MATLAB.NET.InvalidValueType* AssignInvalidValueType(MATLAB.NET.InvalidValueType* self, MATLAB.NET.InvalidValueType* other)
 	{
-		AssignMessage((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
+		AssignMessageId((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
 		return self;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe MATLAB.NET.InvalidParameterValue* AssignInvalidParameterValue(MATLAB.NET.InvalidParameterValue* self, MATLAB.NET.InvalidParameterValue* other)
 	{
-		AssignMessage((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
+		AssignMessageId((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
 		return self;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe MATLAB.NET.IncorrectArgCount* AssignIncorrectArgCount(MATLAB.NET.IncorrectArgCount* self, MATLAB.NET.IncorrectArgCount* other)
 	{
-		AssignMessage((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
+		AssignMessageId((resource_core.BaseMsgID*)self, (resource_core.BaseMsgID*)other);
 		return self;
 	}
 	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAmu(foundation.core.except.ExceptionBlock5* source)
@@ -439,7 +439,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				result = CopyExceptionBlock5(memory, source);
+				result = CopyConstruct(memory, source);
 				flag = true;
 				return (mwboost.exception_detail.clone_base*)result;
 			}
@@ -457,7 +457,7 @@ internal partial class Module1
 	}
 	internal static unsafe sbyte* GetExceptionMessageAmu(foundation.core.except.ExceptionBlock5* source)
 	{
-		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
+		return GetExceptionWhat((foundation.core.except.IException*)source);
 	}
 	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAmt(foundation.core.except.ExceptionBlock4* source)
 	{
@@ -468,7 +468,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				result = CopyExceptionBlock4(memory, source);
+				result = CopyConstruct(memory, source);
 				flag = true;
 				return (mwboost.exception_detail.clone_base*)result;
 			}
@@ -486,7 +486,7 @@ internal partial class Module1
 	}
 	internal static unsafe sbyte* GetExceptionMessageAmt(foundation.core.except.ExceptionBlock4* source)
 	{
-		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
+		return GetExceptionWhat((foundation.core.except.IException*)source);
 	}
 	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAms(foundation.core.except.ExceptionBlock3* source)
 	{
@@ -497,7 +497,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				result = CopyExceptionBlock3(memory, source);
+				result = CopyConstruct(memory, source);
 				flag = true;
 				return (mwboost.exception_detail.clone_base*)result;
 			}
@@ -515,7 +515,7 @@ internal partial class Module1
 	}
 	internal static unsafe sbyte* GetExceptionMessageAms(foundation.core.except.ExceptionBlock3* source)
 	{
-		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
+		return GetExceptionWhat((foundation.core.except.IException*)source);
 	}
 	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAmr(foundation.core.except.ExceptionBlock2* source)
 	{
@@ -526,7 +526,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				result = CopyExceptionBlock2(memory, source);
+				result = CopyConstruct(memory, source);
 				flag = true;
 				return (mwboost.exception_detail.clone_base*)result;
 			}
@@ -544,7 +544,7 @@ internal partial class Module1
 	}
 	internal static unsafe sbyte* GetExceptionMessageAmr(foundation.core.except.ExceptionBlock2* source)
 	{
-		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
+		return GetExceptionWhat((foundation.core.except.IException*)source);
 	}
 	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAmq(foundation.core.except.ExceptionBlock1* source)
 	{
@@ -555,7 +555,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				result = CopyExceptionBlock1(memory, source);
+				result = CopyConstruct(memory, source);
 				flag = true;
 				return (mwboost.exception_detail.clone_base*)result;
 			}
@@ -573,7 +573,7 @@ internal partial class Module1
 	}
 	internal static unsafe sbyte* GetExceptionMessageAmq(foundation.core.except.ExceptionBlock1* source)
 	{
-		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
+		return GetExceptionWhat((foundation.core.except.IException*)source);
 	}
 	internal static unsafe mwboost.exception_detail.clone_base* CloneExceptionAmp(foundation.core.except.MemoryBlock61* source)
 	{
@@ -584,7 +584,7 @@ internal partial class Module1
 		{
 			if (memory != null)
 			{
-				result = CopyMemoryBlock61(memory, source);
+				result = CopyConstruct(memory, source);
 				flag = true;
 				return (mwboost.exception_detail.clone_base*)result;
 			}
@@ -602,7 +602,7 @@ internal partial class Module1
 	}
 	internal static unsafe sbyte* GetExceptionMessageAmp(foundation.core.except.MemoryBlock61* source)
 	{
-		return (sbyte*)GetMessageText((foundation.core.except.IException*)source);
+		return GetExceptionWhat((foundation.core.except.IException*)source);
 	}
 	internal static unsafe NativeLayouts.StdObjectA* InitXjWithKey(NativeLayouts.StdObjectA* self /* this */, NativeLayouts.KeyTag key, NativeLayouts.StreamBuffer* buffer)
 	{

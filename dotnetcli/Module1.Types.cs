@@ -132,7 +132,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rhr(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -148,7 +148,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage1(foundation.core.except.MemoryBlock94* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload2(foundation.core.except.MemoryBlock95* a)
@@ -159,7 +159,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rhy(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -175,7 +175,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage2(foundation.core.except.MemoryBlock95* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload3(foundation.core.except.MemoryBlock96* a)
@@ -186,7 +186,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rif(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -202,7 +202,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage3(foundation.core.except.MemoryBlock96* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload4(foundation.core.except.MemoryBlock98* a)
@@ -213,7 +213,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rim(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -229,7 +229,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage4(foundation.core.except.MemoryBlock98* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload5(foundation.core.except.MemoryBlock93* a)
@@ -240,7 +240,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rit(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -256,7 +256,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage5(foundation.core.except.MemoryBlock93* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload6(foundation.core.except.MemoryBlock92* a)
@@ -267,7 +267,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rja(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -283,7 +283,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage6(foundation.core.except.MemoryBlock92* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static void* PlacementNew(ulong __unnamed000, void* _Where, aa.__clr_placement_new_t __unnamed002)
@@ -302,17 +302,17 @@ internal partial class Module1
 
     internal unsafe static void ReportNetCoreGacError(NETCoreGACError* a)
     {
-        syy((resource_core.BaseMsgID*)a);
+        DestroyMessageId((resource_core.BaseMsgID*)a);
     }
 
     internal unsafe static void ReportNetCoreGenericError(NETCoreGenericError* a)
     {
-        syy((resource_core.BaseMsgID*)a);
+        DestroyMessageId((resource_core.BaseMsgID*)a);
     }
 
     internal unsafe static void ReportNetExceptionMessage(NETExceptionMessage* a)
     {
-        syy((resource_core.BaseMsgID*)a);
+        DestroyMessageId((resource_core.BaseMsgID*)a);
     }
 
     internal unsafe static object ConvertNetObjectToManaged(NETTypeObject* netObj)
@@ -402,7 +402,7 @@ internal partial class Module1
 
     internal unsafe static void ReportTypeLoadError(TYPELOAD_ERR* a)
     {
-        syy((resource_core.BaseMsgID*)a);
+        DestroyMessageId((resource_core.BaseMsgID*)a);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -455,12 +455,12 @@ internal partial class Module1
 
     internal unsafe static void ReportNoNamespaceError(NONAMESPACE* a)
     {
-        syy((resource_core.BaseMsgID*)a);
+        DestroyMessageId((resource_core.BaseMsgID*)a);
     }
 
     internal unsafe static void ReportNamespaceError(NAMESPACE_ERR* a)
     {
-        syy((resource_core.BaseMsgID*)a);
+        DestroyMessageId((resource_core.BaseMsgID*)a);
     }
 
     internal unsafe static void ReleaseCosInterfacePtr(ReferenceSlot* a)
@@ -518,7 +518,7 @@ internal partial class Module1
 
     internal unsafe static void ReportDictionaryNotConfigured(key_DictionaryNotConfigured* a)
     {
-        syy((resource_core.BaseMsgID*)a);
+        DestroyMessageId((resource_core.BaseMsgID*)a);
     }
 
     internal unsafe static void ReleaseHrCjd(cjd* a)
@@ -533,7 +533,7 @@ internal partial class Module1
 
     internal unsafe static void ReportCouldNotFindNetType(component_MATLAB.component_NET.catalog_NetConversion.key_CouldNotFindNetType* a)
     {
-        syy((resource_core.BaseMsgID*)a);
+        DestroyMessageId((resource_core.BaseMsgID*)a);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsDictionaryType(Type netType)
@@ -647,7 +647,7 @@ internal partial class Module1
     [SpecialName]
     internal unsafe static SECURITY* AssignSecurity(SECURITY* a, SECURITY* A_0)
     {
-        syz((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
+        AssignMessageId((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
 
         return a;
     }
@@ -655,7 +655,7 @@ internal partial class Module1
     [SpecialName]
     internal unsafe static INVALIDOBJECT* AssignInvalidObject(INVALIDOBJECT* a, INVALIDOBJECT* A_0)
     {
-        syz((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
+        AssignMessageId((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
 
         return a;
     }
@@ -663,7 +663,7 @@ internal partial class Module1
     [SpecialName]
     internal unsafe static CLRException* AssignClrException(CLRException* a, CLRException* A_0)
     {
-        syz((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
+        AssignMessageId((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
 
         return a;
     }
@@ -671,7 +671,7 @@ internal partial class Module1
     [SpecialName]
     internal unsafe static GetPackageError* AssignGetPackageError(GetPackageError* a, GetPackageError* A_0)
     {
-        syz((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
+        AssignMessageId((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
 
         return a;
     }
@@ -679,7 +679,7 @@ internal partial class Module1
     [SpecialName]
     internal unsafe static key_DictionaryNotConfigured* AssignDictionaryNotConfigured(key_DictionaryNotConfigured* a, key_DictionaryNotConfigured* A_0)
     {
-        syz((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
+        AssignMessageId((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
 
         return a;
     }
@@ -687,7 +687,7 @@ internal partial class Module1
     [SpecialName]
     internal unsafe static key_CouldNotFindNetType* AssignCouldNotFindNetType(key_CouldNotFindNetType* a, key_CouldNotFindNetType* A_0)
     {
-        syz((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
+        AssignMessageId((resource_core.BaseMsgID*)a, (resource_core.BaseMsgID*)A_0);
 
         return a;
     }
@@ -700,7 +700,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rno(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -716,7 +716,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage7(foundation.core.except.MemoryBlock75* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload8(foundation.core.except.MemoryBlock80* a)
@@ -727,7 +727,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rnm(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -743,7 +743,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage8(foundation.core.except.MemoryBlock80* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload9(foundation.core.except.cjr* a)
@@ -754,7 +754,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rni(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -770,7 +770,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage9(foundation.core.except.cjr* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload10(foundation.core.except.MemoryBlock03* a)
@@ -781,7 +781,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rng(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -797,7 +797,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage10(foundation.core.except.MemoryBlock03* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static void ReleaseSpCountedCbm(DetailBlob14* a)
@@ -928,7 +928,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rsp(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -944,7 +944,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage11(foundation.core.except.MemoryBlock06* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload12(foundation.core.except.MemoryBlock23* a)
@@ -955,7 +955,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rsw(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -971,7 +971,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage12(foundation.core.except.MemoryBlock23* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload13(foundation.core.except.MemoryBlock27* a)
@@ -982,7 +982,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rtd(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -998,7 +998,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage13(foundation.core.except.MemoryBlock27* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload14(foundation.core.except.MemoryBlock28* a)
@@ -1009,7 +1009,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rtk(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -1025,7 +1025,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage14(foundation.core.except.MemoryBlock28* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload15(foundation.core.except.MemoryBlock26* a)
@@ -1036,7 +1036,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rtr(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -1052,7 +1052,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage15(foundation.core.except.MemoryBlock26* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload16(foundation.core.except.MemoryBlock25* a)
@@ -1063,7 +1063,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rty(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -1079,7 +1079,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage16(foundation.core.except.MemoryBlock25* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload17(foundation.core.except.clj* a)
@@ -1090,7 +1090,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = ruf(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -1106,7 +1106,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage17(foundation.core.except.clj* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload18(foundation.core.except.MemoryBlock04* a)
@@ -1117,7 +1117,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rum(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
@@ -1133,7 +1133,7 @@ internal partial class Module1
 
     internal unsafe static sbyte* GetExceptionMessage18(foundation.core.except.MemoryBlock04* a)
     {
-        return tbu((foundation.core.except.IException*)a);
+        return GetExceptionWhat((foundation.core.except.IException*)a);
     }
 
     internal unsafe static mwboost.exception_detail.clone_base* CloneExceptionPayload19(foundation.core.except.MemoryBlock31* a)
@@ -1144,7 +1144,7 @@ internal partial class Module1
         try {
             if (block != null) 
             {
-                clone = rut(block, a);
+                clone = CopyConstruct(block, a);
             }
             __flagWasSet = true;
         }
