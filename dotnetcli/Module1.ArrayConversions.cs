@@ -66,11 +66,11 @@ internal partial class Module1
 
     internal static unsafe void ReleaseNetComConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_COMConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
-    internal static unsafe mcos.COSValue* ConvertStringToCosValue(dotnetcli.StringConverter* converter, mcos.COSValue* result, mcos.COSValue value) { tcs(result, (void*)pze(value)); return result; }
+    internal static unsafe mcos.COSValue* ConvertStringToCosValue(dotnetcli.StringConverter* converter, mcos.COSValue* result, mcos.COSValue value) { InitCosValue(result, (void*)pze(value)); return result; }
 
     internal static unsafe void ReleaseNetStringConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_StringConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
-    internal static unsafe mcos.COSValue* ConvertCharArrayToCosValue(dotnetcli.CharArrayConverter* converter, mcos.COSValue* result, mcos.COSValue value) { tcs(result, (void*)pze(value)); return result; }
+    internal static unsafe mcos.COSValue* ConvertCharArrayToCosValue(dotnetcli.CharArrayConverter* converter, mcos.COSValue* result, mcos.COSValue value) { InitCosValue(result, (void*)pze(value)); return result; }
 
     internal static unsafe void ReleaseNetCharArrayConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_CharArrayConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
@@ -80,11 +80,11 @@ internal partial class Module1
 
     internal static unsafe void ReleaseNetObjectConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_ObjectConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
-    internal static unsafe void ResetStringArrayConverter(dotnetcli.StringArrayConverter* converter) { tkq((mcos.COSTypeConversion*)converter); }
+    internal static unsafe void ResetStringArrayConverter(dotnetcli.StringArrayConverter* converter) { Destroy((mcos.COSTypeConversion*)converter); }
 
     internal static unsafe void ReleaseNetStringArrayConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_StringArrayConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
-    internal static unsafe void ResetObjectArrayConverter(dotnetcli.ObjectArrayConverter* converter) { tkq((mcos.COSTypeConversion*)converter); }
+    internal static unsafe void ResetObjectArrayConverter(dotnetcli.ObjectArrayConverter* converter) { Destroy((mcos.COSTypeConversion*)converter); }
 
     internal static unsafe void ReleaseNetObjectArrayConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_ObjectArrayConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
@@ -92,7 +92,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseNetDelegateConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_DelegateConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
-    internal static unsafe void ResetDictionaryConverter(dotnetcli.DictionaryConverter* converter) { tkq((mcos.COSTypeConversion*)converter); }
+    internal static unsafe void ResetDictionaryConverter(dotnetcli.DictionaryConverter* converter) { Destroy((mcos.COSTypeConversion*)converter); }
 
     internal static unsafe void ReleaseNetDictionaryConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_DictionaryConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
@@ -131,12 +131,12 @@ internal partial class Module1
     [System.Runtime.CompilerServices.SpecialName()]
     internal static unsafe NativeLayouts.alp* AssignIterator(NativeLayouts.alp* target, NativeLayouts.alp* source) => target;
 
-    internal static unsafe void ResetListNode(NativeLayouts.aqj* node) { tna((NativeLayouts.aqh*)node); }
+    internal static unsafe void ResetListNode(NativeLayouts.aqj* node) { Destroy((NativeLayouts.aqh*)node); }
 
     internal static unsafe void* DestroyStdObject(NativeLayouts.app* obj, uint flags)
-    { taa((NativeLayouts.StreamBuffer*)obj); if ((flags & 1) != 0) delete((void*)obj, 40ul); return (void*)obj; }
+    { Destroy((NativeLayouts.StreamBuffer*)obj); if ((flags & 1) != 0) delete((void*)obj, 40ul); return (void*)obj; }
 
-    internal static unsafe void FinalizeStdObject(NativeLayouts.app* obj) { taa((NativeLayouts.StreamBuffer*)obj); }
+    internal static unsafe void FinalizeStdObject(NativeLayouts.app* obj) { Destroy((NativeLayouts.StreamBuffer*)obj); }
 
     [System.Runtime.CompilerServices.SpecialName()]
     internal static unsafe component_MATLAB.component_NET.catalog_NETConversionMaps.key_ClassCreation* AssignNetClassCreationKey(component_MATLAB.component_NET.catalog_NETConversionMaps.key_ClassCreation* target, component_MATLAB.component_NET.catalog_NETConversionMaps.key_ClassCreation* source) { AssignMessageId((resource_core.BaseMsgID*)target, (resource_core.BaseMsgID*)source); return target; }
@@ -264,27 +264,27 @@ internal partial class Module1
 
     internal static unsafe void ReleaseClrException(MATLAB.NET.CLRException* exception) { DestroyMessageId((resource_core.BaseMsgID*)exception); }
 
-    internal static unsafe mxArray_tag* ConvertToDouble(mxArray_tag* src) => qlc(src, mxClassID.mxDOUBLE_CLASS);
+    internal static unsafe mxArray_tag* ConvertToDouble(mxArray_tag* src) => ConvertClass(src, mxClassID.mxDOUBLE_CLASS);
 
-    internal static unsafe mxArray_tag* ConvertToSingle(mxArray_tag* src) => qld(src, mxClassID.mxSINGLE_CLASS);
+    internal static unsafe mxArray_tag* ConvertToSingle(mxArray_tag* src) => ConvertClass(src, mxClassID.mxSINGLE_CLASS);
 
-    internal static unsafe mxArray_tag* ConvertToInt64(mxArray_tag* src) => qle(src, mxClassID.mxINT64_CLASS);
+    internal static unsafe mxArray_tag* ConvertToInt64(mxArray_tag* src) => ConvertClass(src, mxClassID.mxINT64_CLASS);
 
-    internal static unsafe mxArray_tag* ConvertToUInt64(mxArray_tag* src) => qlf(src, mxClassID.mxUINT64_CLASS);
+    internal static unsafe mxArray_tag* ConvertToUInt64(mxArray_tag* src) => ConvertClass(src, mxClassID.mxUINT64_CLASS);
 
-    internal static unsafe mxArray_tag* ConvertToInt32(mxArray_tag* src) => qlg(src, mxClassID.mxINT32_CLASS);
+    internal static unsafe mxArray_tag* ConvertToInt32(mxArray_tag* src) => ConvertClass(src, mxClassID.mxINT32_CLASS);
 
-    internal static unsafe mxArray_tag* ConvertToUInt32(mxArray_tag* src) => qlh(src, mxClassID.mxUINT32_CLASS);
+    internal static unsafe mxArray_tag* ConvertToUInt32(mxArray_tag* src) => ConvertClass(src, mxClassID.mxUINT32_CLASS);
 
-    internal static unsafe mxArray_tag* ConvertToInt16(mxArray_tag* src) => qli(src, mxClassID.mxINT16_CLASS);
+    internal static unsafe mxArray_tag* ConvertToInt16(mxArray_tag* src) => ConvertClass(src, mxClassID.mxINT16_CLASS);
 
-    internal static unsafe mxArray_tag* ConvertToUInt16(mxArray_tag* src) => qlj(src, mxClassID.mxUINT16_CLASS);
+    internal static unsafe mxArray_tag* ConvertToUInt16(mxArray_tag* src) => ConvertClass(src, mxClassID.mxUINT16_CLASS);
 
-    internal static unsafe mxArray_tag* ConvertToInt8(mxArray_tag* src) => qlk(src, mxClassID.mxINT8_CLASS);
+    internal static unsafe mxArray_tag* ConvertToInt8(mxArray_tag* src) => ConvertClass(src, mxClassID.mxINT8_CLASS);
 
-    internal static unsafe mxArray_tag* ConvertToUInt8(mxArray_tag* src) => qll(src, mxClassID.mxUINT8_CLASS);
+    internal static unsafe mxArray_tag* ConvertToUInt8(mxArray_tag* src) => ConvertClass(src, mxClassID.mxUINT8_CLASS);
 
-    internal static unsafe mxArray_tag* ConvertToLogical(mxArray_tag* src) => qll(src, mxClassID.mxLOGICAL_CLASS);
+    internal static unsafe mxArray_tag* ConvertToLogical(mxArray_tag* src) => ConvertClass(src, mxClassID.mxLOGICAL_CLASS);
 
     internal static unsafe mwboost.exception_detail.clone_base* CloneException21(foundation.core.except.ExceptionType21* exception)
     { var memory = @new(192ul); bool constructed = false; try { if (memory != null) { var copy = CopyConstruct((foundation.core.except.ExceptionType21*)memory, exception); constructed = true; return (mwboost.exception_detail.clone_base*)copy; } constructed = true; return null; } finally { if (!constructed) delete(memory, 192ul); } }

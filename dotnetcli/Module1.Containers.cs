@@ -40,7 +40,7 @@ internal partial class Module1
         ulong num = (ulong)(*(long*)a);
         if (num != 0)
         {
-            oat(num);
+            FreeBlock(num);
             *(long*)a = 0L;
         }
     }
@@ -50,7 +50,7 @@ internal partial class Module1
         ulong num = (ulong)(*(long*)a);
         if (num != 0)
         {
-            oat(num);
+            FreeBlock(num);
         }
         *(long*)a = *(long*)strPtr;
         *(long*)strPtr = 0L;
@@ -59,7 +59,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyStringElement(StringElementPtr.StringElement* a, uint A_0)
     {
-        szx((NativeLayouts.jl*)a);
+        Destroy((NativeLayouts.jl*)a);
         if ((A_0 & 1u) != 0u)
         {
             delete(a, 40uL);
@@ -69,7 +69,7 @@ internal partial class Module1
 
     internal unsafe static void FinalizeStringElement(StringElementPtr.StringElement* a)
     {
-        szx((NativeLayouts.jl*)a);
+        Destroy((NativeLayouts.jl*)a);
     }
 
     internal unsafe static void* PlacementNewBoost(ulong __unnamed000, void* p, boost_container_new_t __unnamed002)
@@ -83,32 +83,32 @@ internal partial class Module1
 
     internal unsafe static void DisposeContainerException(mwboost.container.exception* a)
     {
-        sxm((NativeLayouts.exception*)a);
+        Destroy((NativeLayouts.exception*)a);
     }
 
     internal unsafe static void DisposeBadAlloc(mwboost.container.bad_alloc* a)
     {
-        sxm((NativeLayouts.exception*)a);
+        Destroy((NativeLayouts.exception*)a);
     }
 
     internal unsafe static void DisposeOutOfRange(mwboost.container.out_of_range* a)
     {
-        sxm((NativeLayouts.exception*)a);
+        Destroy((NativeLayouts.exception*)a);
     }
 
     internal unsafe static void DisposeLengthError(mwboost.container.length_error* a)
     {
-        sxm((NativeLayouts.exception*)a);
+        Destroy((NativeLayouts.exception*)a);
     }
 
     internal unsafe static void DisposeLogicError(mwboost.container.logic_error* a)
     {
-        sxm((NativeLayouts.exception*)a);
+        Destroy((NativeLayouts.exception*)a);
     }
 
     internal unsafe static void DisposeRuntimeError(mwboost.container.runtime_error* a)
     {
-        sxm((NativeLayouts.exception*)a);
+        Destroy((NativeLayouts.exception*)a);
     }
 
     [SpecialName]
@@ -130,7 +130,7 @@ internal partial class Module1
 
     internal unsafe static void ReleaseLxeObject(MathWorks.lxe.LxeObject* pobj)
     {
-        oca(pobj);
+        Destroy(pobj);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -154,32 +154,32 @@ internal partial class Module1
 
     internal unsafe static void DestroyMathWorksString(MathWorks.String.String* a)
     {
-        oca((MathWorks.lxe.LxeObject*)a);
+        Destroy((MathWorks.lxe.LxeObject*)a);
     }
 
     internal unsafe static void DestroyContainerJp(mwboost.container.ContainerBlob2* a)
     {
-        oee((mwboost.container.ContainerBlob12*)a);
+        Destroy((mwboost.container.ContainerBlob12*)a);
     }
 
     internal unsafe static void DestroyContainerJw(mwboost.container.ContainerBlob1* a)
     {
-        oef((mwboost.container.ContainerBlob11*)a);
+        Destroy((mwboost.container.ContainerBlob11*)a);
     }
 
     internal unsafe static void DestroyContainerJx(mwboost.container.ContainerBlob4* a)
     {
-        oee((mwboost.container.ContainerBlob12*)a);
+        Destroy((mwboost.container.ContainerBlob12*)a);
     }
 
     internal unsafe static void DestroyContainerJy(mwboost.container.ContainerBlob3* a)
     {
-        oef((mwboost.container.ContainerBlob11*)a);
+        Destroy((mwboost.container.ContainerBlob11*)a);
     }
 
     internal unsafe static void ReleaseMathWorksString(MathWorks.String.String* str)
     {
-        oca((MathWorks.lxe.LxeObject*)str);
+        Destroy((MathWorks.lxe.LxeObject*)str);
     }
 
     internal unsafe static mwboost.exception_ptr* AssignExceptionPtr(mwboost.exception_ptr* a, mwboost.kf* ptr)
@@ -243,82 +243,82 @@ internal partial class Module1
 
     internal unsafe static void DestroyStdKw(NativeLayouts.kw* a)
     {
-        tad((NativeLayouts.pl*)a);
+        Destroy((NativeLayouts.pl*)a);
     }
 
     internal unsafe static void DestroyStdKx(NativeLayouts.kx* a)
     {
-        tac((NativeLayouts.pk*)a);
+        Destroy((NativeLayouts.pk*)a);
     }
 
     internal unsafe static void DestroyStdOu(NativeLayouts.ou* a)
     {
-        tag((NativeLayouts.pb._Bxty*)a);
+        Destroy((NativeLayouts.pb._Bxty*)a);
     }
 
     internal unsafe static void DestroyStdOv(NativeLayouts.ov* a)
     {
-        tah((NativeLayouts.pc._Bxty*)a);
+        Destroy((NativeLayouts.pc._Bxty*)a);
     }
 
     internal unsafe static void DestroyStdOw(NativeLayouts.ow* a)
     {
-        tai((NativeLayouts.pd._Bxty*)a);
+        Destroy((NativeLayouts.pd._Bxty*)a);
     }
 
     internal unsafe static void DestroyStdOx(NativeLayouts.ox* a)
     {
-        tad((NativeLayouts.pl*)a);
+        Destroy((NativeLayouts.pl*)a);
     }
 
     internal unsafe static void DestroyStdOy(NativeLayouts.oy* a)
     {
-        tac((NativeLayouts.pk*)a);
+        Destroy((NativeLayouts.pk*)a);
     }
 
     internal unsafe static void DestroyStdPb(NativeLayouts.pb* a)
     {
-        tag((NativeLayouts.pb._Bxty*)a);
+        Destroy((NativeLayouts.pb._Bxty*)a);
     }
 
     internal unsafe static void DestroyStdPc(NativeLayouts.pc* a)
     {
-        tah((NativeLayouts.pc._Bxty*)a);
+        Destroy((NativeLayouts.pc._Bxty*)a);
     }
 
     internal unsafe static void DestroyStdPd(NativeLayouts.pd* a)
     {
-        tai((NativeLayouts.pd._Bxty*)a);
+        Destroy((NativeLayouts.pd._Bxty*)a);
     }
 
     internal unsafe static void DestroyStdPe(NativeLayouts.pe* a)
     {
-        tad((NativeLayouts.pl*)a);
+        Destroy((NativeLayouts.pl*)a);
     }
 
     internal unsafe static void DestroyStdPf(NativeLayouts.pf* a)
     {
-        tac((NativeLayouts.pk*)a);
+        Destroy((NativeLayouts.pk*)a);
     }
 
     internal unsafe static void DestroyStdPg(NativeLayouts.pg* a)
     {
-        tad((NativeLayouts.pl*)a);
+        Destroy((NativeLayouts.pl*)a);
     }
 
     internal unsafe static void DestroyStdPh(NativeLayouts.ph* a)
     {
-        tac((NativeLayouts.pk*)a);
+        Destroy((NativeLayouts.pk*)a);
     }
 
     internal unsafe static void DestroyStdPi(NativeLayouts.pi* a)
     {
-        tad((NativeLayouts.pl*)a);
+        Destroy((NativeLayouts.pl*)a);
     }
 
     internal unsafe static void DestroyStdPj(NativeLayouts.pj* a)
     {
-        tac((NativeLayouts.pk*)a);
+        Destroy((NativeLayouts.pk*)a);
     }
 
     internal unsafe static StringElementPtr** ReinterpretContainerJtAsPtrs(mwboost.container.jt* a)
@@ -380,12 +380,12 @@ internal partial class Module1
 
     internal unsafe static void TidyStdRk(NativeLayouts.rk* a)
     {
-        taj((NativeLayouts.rp*)a);
+        Destroy((NativeLayouts.rp*)a);
     }
 
     internal unsafe static void TidyStdRl(NativeLayouts.rl* a)
     {
-        tak((NativeLayouts.rw*)a);
+        Destroy((NativeLayouts.rw*)a);
     }
 
     internal unsafe static void* DestroyMsgIdWithFlags(resource_core.GenericMsgIDHolder.MsgID* a, uint A_0)
@@ -459,7 +459,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyStdJl(NativeLayouts.jl* a, uint A_0)
     {
-        szx(a);
+        Destroy(a);
         if ((A_0 & 1u) != 0u)
         {
             delete(a, 32uL);
@@ -553,7 +553,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyMwboostRo(mwboost.ro* a, uint A_0)
     {
-        taw(a);
+        Destroy(a);
         if ((A_0 & 1u) != 0u)
         {
             delete(a, 8uL);
@@ -563,7 +563,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyMwboostRu(mwboost.ru* a, uint A_0)
     {
-        tax(a);
+        Destroy(a);
         if ((A_0 & 1u) != 0u)
         {
             delete(a, 8uL);
@@ -585,12 +585,12 @@ internal partial class Module1
 
     internal unsafe static ulong* ResolveUlongPtr(ulong* r)
     {
-        return tba(r);
+        return AsUlongPointer(r);
     }
 
     internal unsafe static StringElementPtr* ResolveStringPtr(StringElementPtr* r)
     {
-        return tbb(r);
+        return AsStringPtrPointer(r);
     }
 
     internal unsafe static void AssignPsFromPointer(mwboost.container.ContainerBlob14* a, ulong** p)
@@ -628,7 +628,7 @@ internal partial class Module1
     {
         if (n > 1152921504606846975)
         {
-            obq();
+            ThrowLengthError();
         }
         return (ulong*)@new(n * 8);
     }
@@ -647,7 +647,7 @@ internal partial class Module1
     {
         if (count > 1152921504606846975)
         {
-            obq();
+            ThrowLengthError();
         }
         return (ulong*)@new(count * 8);
     }
@@ -661,7 +661,7 @@ internal partial class Module1
     {
         if (n > 1152921504606846975)
         {
-            obq();
+            ThrowLengthError();
         }
         return (StringElementPtr*)@new(n * 8);
     }
@@ -675,7 +675,7 @@ internal partial class Module1
     {
         if (n > 1152921504606846975)
         {
-            obq();
+            ThrowLengthError();
         }
         return (ulong*)@new(n * 8);
     }
@@ -694,7 +694,7 @@ internal partial class Module1
     {
         if (count > 1152921504606846975)
         {
-            obq();
+            ThrowLengthError();
         }
         return (StringElementPtr*)@new(count * 8);
     }
@@ -708,7 +708,7 @@ internal partial class Module1
     {
         if (n > 1152921504606846975)
         {
-            obq();
+            ThrowLengthError();
         }
         return (ulong*)@new(n * 8);
     }
@@ -727,7 +727,7 @@ internal partial class Module1
     {
         if (n > 1152921504606846975)
         {
-            obq();
+            ThrowLengthError();
         }
         return (StringElementPtr*)@new(n * 8);
     }
@@ -736,7 +736,7 @@ internal partial class Module1
     {
         if (count > 1152921504606846975)
         {
-            obq();
+            ThrowLengthError();
         }
         return (ulong*)@new(count * 8);
     }
@@ -750,7 +750,7 @@ internal partial class Module1
     {
         if (n > 1152921504606846975)
         {
-            obq();
+            ThrowLengthError();
         }
         return (StringElementPtr*)@new(n * 8);
     }
@@ -764,7 +764,7 @@ internal partial class Module1
     {
         if (count > 1152921504606846975)
         {
-            obq();
+            ThrowLengthError();
         }
         return (StringElementPtr*)@new(count * 8);
     }
@@ -793,7 +793,7 @@ internal partial class Module1
         ulong num = (ulong)(*(long*)p);
         if (num != 0)
         {
-            oat(num);
+            FreeBlock(num);
             *(long*)p = 0L;
         }
     }
@@ -804,7 +804,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyStdHr(NativeLayouts.StreamBuffer* a, uint A_0)
     {
-        taa(a);
+        Destroy(a);
         if ((A_0 & 1u) != 0u)
         {
             delete(a, 32uL);
@@ -814,7 +814,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyStdMd(NativeLayouts.md* a, uint A_0)
     {
-        tbe((NativeLayouts.yo*)a);
+        Destroy((NativeLayouts.yo*)a);
         if ((A_0 & 1u) != 0u)
         {
             delete(a, 40uL);
@@ -824,27 +824,27 @@ internal partial class Module1
 
     internal unsafe static void FinalizeStdMd(NativeLayouts.md* a)
     {
-        tbe((NativeLayouts.yo*)a);
+        Destroy((NativeLayouts.yo*)a);
     }
 
     internal unsafe static void FinalizeStdXj(NativeLayouts.xj* a)
     {
-        tbe((NativeLayouts.yo*)a);
+        Destroy((NativeLayouts.yo*)a);
     }
 
     internal unsafe static void FinalizeStdXk(NativeLayouts.xk* a)
     {
-        tbe((NativeLayouts.yo*)a);
+        Destroy((NativeLayouts.yo*)a);
     }
 
     internal unsafe static void FinalizeStdXl(NativeLayouts.xl* a)
     {
-        tbe((NativeLayouts.yo*)a);
+        Destroy((NativeLayouts.yo*)a);
     }
 
     internal unsafe static void FinalizeStdXm(NativeLayouts.xm* a)
     {
-        tbe((NativeLayouts.yo*)a);
+        Destroy((NativeLayouts.yo*)a);
     }
 
     internal unsafe static void ResetDtlXn(mwboost.container.Support.SupportBlob7* a)
@@ -892,7 +892,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyStdVj(NativeLayouts.vj* a)
     {
-        tbf((NativeLayouts.td*)a);
+        Destroy((NativeLayouts.td*)a);
     }
 
     internal unsafe static mwboost.container.Support.SupportBlob3* AssignDtlYsFromPtr(mwboost.container.Support.SupportBlob3* a, StringElementPtr* v)
@@ -947,10 +947,10 @@ internal partial class Module1
 
     internal unsafe static void MoveKzBuffer(mwboost.container.kz* a, ulong* p, ulong* b)
     {
-        ulong* value = tay(b);
+        ulong* value = AsUlongPointer(b);
         if (p != null)
         {
-            ulong* value2 = tay(value);
+            ulong* value2 = AsUlongPointer(value);
             *(long*)p = *(long*)value2;
         }
     }
@@ -965,17 +965,17 @@ internal partial class Module1
         ulong num = (ulong)(*(long*)p);
         if (num != 0)
         {
-            oat(num);
+            FreeBlock(num);
             *(long*)p = 0L;
         }
     }
 
     internal unsafe static void MoveLbStringPtr(mwboost.container.lb* a, StringElementPtr* p, StringElementPtr* b)
     {
-        StringElementPtr* value = taz(b);
+        StringElementPtr* value = AsStringPtrPointer(b);
         if (p != null)
         {
-            StringElementPtr* value2 = taz(value);
+            StringElementPtr* value2 = AsStringPtrPointer(value);
             *(long*)p = *(long*)value2;
             *(long*)value2 = 0L;
         }
@@ -986,7 +986,7 @@ internal partial class Module1
         ulong num = (ulong)(*(long*)a);
         if (num != 0)
         {
-            oat(num);
+            FreeBlock(num);
             *(long*)a = 0L;
         }
         if ((A_0 & 1u) != 0u)
@@ -1033,7 +1033,7 @@ internal partial class Module1
     {
         if (p != null)
         {
-            ulong* value = tay(a);
+            ulong* value = AsUlongPointer(a);
             *(long*)p = *(long*)value;
         }
     }
@@ -1042,7 +1042,7 @@ internal partial class Module1
     {
         if (p != null)
         {
-            StringElementPtr* value = taz(a);
+            StringElementPtr* value = AsStringPtrPointer(a);
             *(long*)p = *(long*)value;
             *(long*)value = 0L;
         }
@@ -1099,7 +1099,7 @@ internal partial class Module1
 
     internal unsafe static NativeLayouts.yo* FinalizeStdYo(NativeLayouts.yo* a)
     {
-        tbo((NativeLayouts.vj*)a);
+        Destroy((NativeLayouts.vj*)a);
         return a;
     }
 
@@ -1134,12 +1134,12 @@ internal partial class Module1
 
     internal unsafe static void ReleaseSpCountedA(mwboost.detail.DetailBlob9* a)
     {
-        syt((mwboost.detail.sp_counted_base*)a);
+        Destroy((mwboost.detail.sp_counted_base*)a);
     }
 
     internal unsafe static void ReleaseSpCountedB(mwboost.detail.DetailBlob8* a)
     {
-        syt((mwboost.detail.sp_counted_base*)a);
+        Destroy((mwboost.detail.sp_counted_base*)a);
     }
 
     internal unsafe static NativeLayouts.pl* ConstructStdPl(NativeLayouts.pl* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)

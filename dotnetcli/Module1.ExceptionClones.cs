@@ -770,19 +770,19 @@ internal partial class Module1
         {
             System.Type keyType = null;
             System.Type valType = null;
-            rlc(mlDict, ref keyType, ref valType);
+            GetDictionaryKeyAndValueTypes(mlDict, ref keyType, ref valType);
             System.Type dictType = typeof(System.Collections.Generic.Dictionary<,>);
             System.Type[] typeArray = new System.Type[2];
             typeArray[0] = keyType;
             typeArray[1] = valType;
             System.Type newType = dictType.MakeGenericType(typeArray);
-            result = (mcos.COSClass*) rkn(newType);
+            result = FindClassOfNetType(newType);
         }
         return result;
     }
     unsafe static internal void ReleaseSignatureMap(dotnetcli.MethodSignatureMap *map)
     {
-        uai((NativeLayouts.SignatureList*) map);
+        Destroy((NativeLayouts.SignatureList*) map);
     }
     unsafe static internal mwboost.exception_detail.clone_base* CloneException(foundation.core.except.CastError *source)
     {

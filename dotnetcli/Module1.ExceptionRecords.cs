@@ -405,12 +405,12 @@ return _Where; }
 internal static unsafe mcos.COSClass* DictionaryClassFor(mxArray_tag* mlDict) {
 Type keyCType = null;
 Type valCType = null;
-rjb(mlDict, ref keyCType, ref valCType);
+GetDictionaryKeyAndValueTypes(mlDict, ref keyCType, ref valCType);
 var genericDictionaryType = typeof(System.Collections.Generic.Dictionary<, >);
-return rim(genericDictionaryType.MakeGenericType(keyCType, valCType));
+return FindClassOfNetType(genericDictionaryType.MakeGenericType(keyCType, valCType));
 }
 internal static unsafe void DestroyMethodSignatureMap(dotnetcli.MethodSignatureMap* a) {
-txr((NativeLayout.cqp*)a); }
+Destroy((NativeLayouts.SignatureList*)a); }
 internal static unsafe mwboost.exception_detail.clone_base* CloneRecord01(foundation.core.except.ExceptionRecord01* a) {
 foundation.core.except.ExceptionRecord01* b = (foundation.core.except.ExceptionRecord01*)@new(192ul);
 bool done = false;
@@ -483,7 +483,7 @@ internal static dotnetcli.NETObjectAdapter FindObjectAdapter(object obj) {
 dotnetcli.NETObjectAdapter adapter = null;
 if (obj != null)
 {
-System.Collections.Generic.Dictionary<System.WeakReference, dotnetcli.NETObjectAdapter> adapters = skj();
+System.Collections.Generic.Dictionary<System.WeakReference, dotnetcli.NETObjectAdapter> adapters = GetAdapterMap();
 adapters.TryGetValue(new System.WeakReference(obj), out adapter);
 }
 return adapter; }
@@ -492,13 +492,13 @@ dotnetcli.NETObjectAdapter adapter = FindObjectAdapter(obj);
 if (adapter == null)
 {
 adapter = new dotnetcli.NETObjectAdapter(cosi);
-skj().Add(new System.WeakReference(obj), adapter);
+GetAdapterMap().Add(new System.WeakReference(obj), adapter);
 }
 return adapter; }
 internal static unsafe void VisitTypeObjectChain(dotnetcli.NETTypeObject* objData) {
 if (objData != null)
 {
-VisitTypeObjectChain(rht(objData));
+VisitTypeObjectChain(ConvertNetObjectToManaged(objData));
 }
 }
 [System.Security.SecuritySafeCritical] internal static unsafe System.Collections.Generic.Dictionary<System.WeakReference, dotnetcli.NETObjectAdapter> AdapterTableFromHandle(NativeRef8C* a) {

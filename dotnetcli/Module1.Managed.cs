@@ -4,8 +4,8 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using dotnetcli;
 
-// The module's own managed members that the other pieces call: the adapter map and its twins, the exception message
-// copy, the .NET object of a host object, the NETTypeObject handle helpers, and the host dictionary and class helpers.
+// The module's own managed members that the other pieces call: the adapter map, the exception message copy, the .NET
+// object of a host object, and the host dictionary and class helpers.
 internal partial class Module1
 {
     // Set once the module has started up (InitializeModule).
@@ -39,11 +39,6 @@ internal partial class Module1
         return GetAdapterTable(adapterTable);
     }
 
-    internal static Dictionary<WeakReference, NETObjectAdapter> skj()
-    {
-        return GetAdapterMap();
-    }
-
     internal static void ReleaseAdapter(object obj)
     {
         if (obj != null)
@@ -55,16 +50,6 @@ internal partial class Module1
     internal static void VisitTypeObjectChain(object obj)
     {
         ReleaseAdapter(obj);
-    }
-
-    internal static unsafe object rht(NETTypeObject* objData)
-    {
-        return ConvertNetObjectToManaged(objData);
-    }
-
-    internal static unsafe void pff(NETTypeObject* dst, object obj)
-    {
-        SetNetTypeObjectHandle(dst, obj);
     }
 
     // The .NET object that the host object stands for.
@@ -97,15 +82,10 @@ internal partial class Module1
     }
 
     // The .NET key and value types of a host dictionary: those of its keys and of its values.
-    internal static unsafe void rlc(mxArray_tag* mlDict, ref Type keyType, ref Type valType)
+    internal static unsafe void GetDictionaryKeyAndValueTypes(mxArray_tag* mlDict, ref Type keyType, ref Type valType)
     {
         keyType = ElementTypeOf(NETMxArrayUtilities.getNetTypeFromMxArray(mxGetDictionaryKeys(mlDict)));
         valType = ElementTypeOf(NETMxArrayUtilities.getNetTypeFromMxArray(mxGetDictionaryValues(mlDict)));
-    }
-
-    internal static unsafe void rjb(mxArray_tag* mlDict, ref Type keyType, ref Type valType)
-    {
-        rlc(mlDict, ref keyType, ref valType);
     }
 
     private static Type ElementTypeOf(Type t)
@@ -114,16 +94,11 @@ internal partial class Module1
     }
 
     // The host class for a .NET type, known to the host by the type's full name.
-    internal static unsafe mcos.COSClass* rkn(Type t)
+    internal static unsafe mcos.COSClass* FindClassOfNetType(Type t)
     {
         IntPtr name = Marshal.StringToHGlobalAnsi(t.FullName);
         mcos.COSClass* cls = cosFindClass((sbyte*)name);
         Marshal.FreeHGlobal(name);
         return cls;
-    }
-
-    internal static unsafe mcos.COSClass* rim(Type t)
-    {
-        return rkn(t);
     }
 }

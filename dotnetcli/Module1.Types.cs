@@ -30,7 +30,7 @@ internal partial class Module1
 
     internal unsafe static void ReleaseBls(bls* a)
     {
-        ttj((Block16Bytes12*)a);
+        Destroy((Block16Bytes12*)a);
     }
 
     internal unsafe static MemberAccess GetConstructorAccess(NETInterfaceImplPrivateCtor* a)
@@ -52,13 +52,13 @@ internal partial class Module1
 
     internal unsafe static void ReleaseNetConstructor(NETInterfaceImplPrivateCtor* a)
     {
-        ptn((NETConstructor*)a);
+        Destroy((NETConstructor*)a);
     }
 
     internal unsafe static void CopyNetTypeObject(NETTypeObject* src, NETTypeObject* dst)
     {
         object coreObj = GetHandleTarget((Cookie*)src);
-        pff(dst, coreObj);
+        SetNetTypeObjectHandle(dst, coreObj);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -92,7 +92,7 @@ internal partial class Module1
 
     internal unsafe static void ReleaseWeakPtr(bqn* a)
     {
-        tui(*(foreign_weak_ptr_impl_base**)a);
+        Destroy(*(foreign_weak_ptr_impl_base**)a);
     }
 
     internal unsafe static bqn* SetWeakPtrImpl(bqn* a, foreign_weak_ptr_impl_base* p)
@@ -465,7 +465,7 @@ internal partial class Module1
 
     internal unsafe static void ReleaseCosInterfacePtr(ReferenceSlot* a)
     {
-        tfq((mcos.COSInterfacePtr*)a);
+        Destroy((mcos.COSInterfacePtr*)a);
     }
 
     internal unsafe static System.Type GetArrayRankAndElementType(System.Type t, ulong* numDims, bool* isMultDimJagged)
@@ -523,12 +523,12 @@ internal partial class Module1
 
     internal unsafe static void ReleaseHrCjd(cjd* a)
     {
-        taa((StreamBuffer*)a);
+        Destroy((StreamBuffer*)a);
     }
 
     internal unsafe static void ReleaseHrCje(cje* a)
     {
-        taa((StreamBuffer*)a);
+        Destroy((StreamBuffer*)a);
     }
 
     internal unsafe static void ReportCouldNotFindNetType(component_MATLAB.component_NET.catalog_NetConversion.key_CouldNotFindNetType* a)
@@ -561,7 +561,7 @@ internal partial class Module1
 
     internal unsafe static void ReleaseBtc(bsm* a)
     {
-        tvn((Block24Bytes01*)a);
+        Destroy((Block24Bytes01*)a);
     }
 
     internal unsafe static Block8Bytes48* ResetBum(Block8Bytes48* a)
@@ -632,14 +632,14 @@ internal partial class Module1
 
     internal unsafe static void* DestroyBqk(bqk* a, uint flags)
     {
-        tvk(a);
+        Destroy(a);
         if ((flags & 1) != 0) @delete((void*)a, 24UL);
         return a;
     }
 
     internal unsafe static void* DestroyJsonValue(foundation.json.Value* a, uint flags)
     {
-        twf(a);
+        Destroy(a);
         if ((flags & 1) != 0) @delete((void*)a, 40UL);
         return a;
     }
@@ -802,17 +802,17 @@ internal partial class Module1
 
     internal unsafe static void ReleaseSpCountedCbm(DetailBlob14* a)
     {
-        syt((mwboost.detail.sp_counted_base*)a);
+        Destroy((mwboost.detail.sp_counted_base*)a);
     }
 
     internal unsafe static void ReleaseSpCountedCbr(DetailBlob12* a)
     {
-        syt((mwboost.detail.sp_counted_base*)a);
+        Destroy((mwboost.detail.sp_counted_base*)a);
     }
 
     internal unsafe static void ReleaseSpCountedCbx(DetailBlob13* a)
     {
-        syt((mwboost.detail.sp_counted_base*)a);
+        Destroy((mwboost.detail.sp_counted_base*)a);
     }
 
     internal unsafe static void* DestroyMutex(mwboost.signals2.mutex* a, uint flags)
@@ -828,12 +828,12 @@ internal partial class Module1
 
     internal unsafe static void ReleaseSpCountedCcd(DetailBlob15* a)
     {
-        syt((mwboost.detail.sp_counted_base*)a);
+        Destroy((mwboost.detail.sp_counted_base*)a);
     }
 
     internal unsafe static void ReleaseSpCountedCce(DetailBlob11* a)
     {
-        syt((mwboost.detail.sp_counted_base*)a);
+        Destroy((mwboost.detail.sp_counted_base*)a);
     }
 
     [SpecialName]
@@ -842,7 +842,7 @@ internal partial class Module1
 
     internal unsafe static void* DestroyForeignVoidWeakPtr(foreign_void_weak_ptr* a, uint flags)
     {
-        tui(*(foreign_weak_ptr_impl_base**)a);
+        Destroy(*(foreign_weak_ptr_impl_base**)a);
         if ((flags & 1) != 0) @delete((void*)a, 8UL);
         return a;
     }

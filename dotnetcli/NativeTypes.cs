@@ -578,11 +578,6 @@ namespace MxArrayUnit
     internal struct __clr_placement_new_t { }
 }
 
-namespace NativeLayout
-{
-    internal struct cqp { }
-}
-
 namespace NativeLayouts
 {
     internal struct _Container_base0 { }

@@ -1,6 +1,6 @@
 // Stand-in for the host's array API (mxArray): create an array of a class and dimensions, ask its class, dimensions,
 // element count and data, destroy it, set its scope; cell arrays (each element a host array); convert it to another
-// class (qlc...qll), copy it for a conversion (qbl); the protected-array holder; and the host's dictionary (its keys
+// class (ConvertClass), copy it for a conversion (qbl); the protected-array holder; and the host's dictionary (its keys
 // and values arrays).
 // An array is a block of unmanaged memory (HostArray) holding its class, scope, dimensions and a pointer to its data,
 // stored column by column as the host stores it.
@@ -148,17 +148,6 @@ internal partial class Module1
         if (double.IsNaN(v)) return 0;
         return Math.Max(min, Math.Min(max, Math.Round(v, MidpointRounding.AwayFromZero)));
     }
-
-    internal static unsafe mxArray_tag* qlc(mxArray_tag* src, mxClassID classId) => ConvertClass(src, classId);
-    internal static unsafe mxArray_tag* qld(mxArray_tag* src, mxClassID classId) => ConvertClass(src, classId);
-    internal static unsafe mxArray_tag* qle(mxArray_tag* src, mxClassID classId) => ConvertClass(src, classId);
-    internal static unsafe mxArray_tag* qlf(mxArray_tag* src, mxClassID classId) => ConvertClass(src, classId);
-    internal static unsafe mxArray_tag* qlg(mxArray_tag* src, mxClassID classId) => ConvertClass(src, classId);
-    internal static unsafe mxArray_tag* qlh(mxArray_tag* src, mxClassID classId) => ConvertClass(src, classId);
-    internal static unsafe mxArray_tag* qli(mxArray_tag* src, mxClassID classId) => ConvertClass(src, classId);
-    internal static unsafe mxArray_tag* qlj(mxArray_tag* src, mxClassID classId) => ConvertClass(src, classId);
-    internal static unsafe mxArray_tag* qlk(mxArray_tag* src, mxClassID classId) => ConvertClass(src, classId);
-    internal static unsafe mxArray_tag* qll(mxArray_tag* src, mxClassID classId) => ConvertClass(src, classId);
 
     // The host's conversion of an array for a named .NET type: a copy of the array, of its own class.
     internal static unsafe mxArray_tag* qbl(mxArray_tag* src, ulong numSrcDims, NativeLayouts.StreamBuffer* typeName, NativeLayouts.kt* outDims, bool check)

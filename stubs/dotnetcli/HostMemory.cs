@@ -55,36 +55,7 @@ internal partial class Module1
     internal static unsafe void DeleteCriticalSection<T>(T* a) where T : unmanaged => ReleaseOwned(a);
     internal static unsafe void DestroySystemError<T>(T* a) where T : unmanaged => ReleaseOwned(a);
     internal static unsafe void ReleaseAssemblyMethodInfo<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void oca<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void oee<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void oef<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void ptn<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void sxm<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void syt<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void szx<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void taa<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tac<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tad<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tag<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tah<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tai<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void taj<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tak<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void taw<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tax<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tbe<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tbf<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tbo<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tfq<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tkq<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tna<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void ttj<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tui<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tvk<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void tvn<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void twf<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void txr<T>(T* a) where T : unmanaged => ReleaseOwned(a);
-    internal static unsafe void uai<T>(T* a) where T : unmanaged => ReleaseOwned(a);
+    internal static unsafe void Destroy<T>(T* a) where T : unmanaged => ReleaseOwned(a);
     internal static unsafe void utFree(void* p) => Marshal.FreeHGlobal((IntPtr)p);
 
     // Constructors and assignments.
@@ -148,7 +119,7 @@ internal partial class Module1
 
     internal static unsafe void szp(long address, ulong n, NativeLayouts.memory_order order) => Interlocked.Add(ref *(long*)address, (long)n);
 
-    internal static unsafe void oat(ulong element)
+    internal static unsafe void FreeBlock(ulong element)
     {
         if (Interlocked.Decrement(ref *(long*)(element + 32)) == 0)
         {
@@ -156,17 +127,11 @@ internal partial class Module1
         }
     }
 
-    internal static void FreeBlock(ulong element) => oat(element);
-
     // Container buffers: raw pointers, allocation, release, filling and inserting value-initialized elements.
     internal static unsafe ulong* UnwrapUlongBlock(long p) => (ulong*)p;
     internal static unsafe ulong* AsUlongPointer(ulong* p) => p;
     internal static unsafe StringElementPtr* UnwrapStringBlock(long p) => (StringElementPtr*)p;
     internal static unsafe StringElementPtr* AsStringPtrPointer(StringElementPtr* p) => p;
-    internal static unsafe ulong* tay(ulong* p) => p;
-    internal static unsafe ulong* tba(ulong* p) => p;
-    internal static unsafe StringElementPtr* taz(StringElementPtr* p) => p;
-    internal static unsafe StringElementPtr* tbb(StringElementPtr* p) => p;
     internal static unsafe void tau(cppcompat.detail.span.gd* span, mwboost.container.ContainerBlob2* array, long offset) => *(byte**)span = *(byte**)array + offset;
     internal static unsafe void ogq(mwboost.container.kz* a, ulong* p, ulong n) => delete(p, n * 8);
     internal static unsafe void ogr(mwboost.container.lb* a, StringElementPtr* p, ulong n) => delete(p, n * 8);
@@ -188,5 +153,5 @@ internal partial class Module1
         otg(a, n, pos);
     }
 
-    internal static void obq() => throw new SEHException("container: requested size exceeds max_size()");
+    internal static void ThrowLengthError() => throw new SEHException("container: requested size exceeds max_size()");
 }
