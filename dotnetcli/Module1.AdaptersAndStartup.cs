@@ -55,7 +55,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal unsafe static Dictionary<WeakReference, NETObjectAdapter> GetAdapterTable(ProcessId* slot)
+    internal unsafe static Dictionary<WeakReference, NETObjectAdapter> GetAdapterTable(gcroot<Dictionary<WeakReference, NETObjectAdapter>>* slot)
     {
         IntPtr value = new IntPtr(*(long*)slot);
         GCHandle gCHandle = (GCHandle)value;
@@ -64,7 +64,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal unsafe static ProcessId* SetAdapterTable(ProcessId* slot, Dictionary<WeakReference, NETObjectAdapter> t)
+    internal unsafe static gcroot<Dictionary<WeakReference, NETObjectAdapter>>* SetAdapterTable(gcroot<Dictionary<WeakReference, NETObjectAdapter>>* slot, Dictionary<WeakReference, NETObjectAdapter> t)
     {
         IntPtr value = new IntPtr(*(long*)slot);
         GCHandle gCHandle = (GCHandle)value;
@@ -74,7 +74,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal unsafe static void FreeAdapterTable(ProcessId* slot)
+    internal unsafe static void FreeAdapterTable(gcroot<Dictionary<WeakReference, NETObjectAdapter>>* slot)
     {
         IntPtr value = new IntPtr(*(long*)slot);
         GCHandle gCHandle = (GCHandle)value;
@@ -82,7 +82,7 @@ internal partial class Module1
         *(long*)slot = 0L;
     }
 
-    internal unsafe static ProcessId* AllocAdapterTable(ProcessId* slot, Dictionary<WeakReference, NETObjectAdapter> t)
+    internal unsafe static gcroot<Dictionary<WeakReference, NETObjectAdapter>>* AllocAdapterTable(gcroot<Dictionary<WeakReference, NETObjectAdapter>>* slot, Dictionary<WeakReference, NETObjectAdapter> t)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(t);
         *(long*)slot = (long)value.ToPointer();
@@ -896,7 +896,7 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal unsafe static void ReportDefaultAppDomainFailure(LanguageSupport* this_)
     {
-        SetLoadErrorMessage((Counter*)this_, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        SetLoadErrorMessage((gcroot<string>*)this_, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultAppDomain();
     }
 
@@ -964,14 +964,14 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static LanguageSupport* InitLoadErrorSlot(LanguageSupport* _Val)
     {
-        AllocLoadErrorSlot((Counter*)_Val);
+        AllocLoadErrorSlot((gcroot<string>*)_Val);
         return _Val;
     }
 
     [SecurityCritical]
     internal unsafe static void ReleaseLoadErrorSlot(LanguageSupport* _exit_or_terminate_process_handler_arg)
     {
-        FreeLoadErrorSlot((Counter*)_exit_or_terminate_process_handler_arg);
+        FreeLoadErrorSlot((gcroot<string>*)_exit_or_terminate_process_handler_arg);
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -983,7 +983,7 @@ internal partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetLoadErrorMessage((Counter*)this_, "The C++ module failed to load.\n");
+            SetLoadErrorMessage((gcroot<string>*)this_, "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
             {
@@ -1001,7 +1001,7 @@ internal partial class Module1
             {
                 HandleLoadFailure(this_, innerException);
             }
-            ThrowLoadException(GetLoadErrorMessage((Counter*)this_), innerException);
+            ThrowLoadException(GetLoadErrorMessage((gcroot<string>*)this_), innerException);
         }
         catch
         {
@@ -1009,12 +1009,12 @@ internal partial class Module1
             {
                 HandleLoadFailure(this_, null);
             }
-            ThrowLoadException(GetLoadErrorMessage((Counter*)this_), null);
+            ThrowLoadException(GetLoadErrorMessage((gcroot<string>*)this_), null);
         }
     }
 
     [SecuritySafeCritical]
-    internal unsafe static string GetLoadErrorMessage(Counter* slot)
+    internal unsafe static string GetLoadErrorMessage(gcroot<string>* slot)
     {
         IntPtr value = new IntPtr(*(long*)slot);
         GCHandle gCHandle = (GCHandle)value;
@@ -1023,7 +1023,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal unsafe static Counter* SetLoadErrorMessage(Counter* slot, string message)
+    internal unsafe static gcroot<string>* SetLoadErrorMessage(gcroot<string>* slot, string message)
     {
         IntPtr value = new IntPtr(*(long*)slot);
         GCHandle gCHandle = (GCHandle)value;
@@ -1033,7 +1033,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal unsafe static void FreeLoadErrorSlot(Counter* slot)
+    internal unsafe static void FreeLoadErrorSlot(gcroot<string>* slot)
     {
         IntPtr value = new IntPtr(*(long*)slot);
         GCHandle gCHandle = (GCHandle)value;
@@ -1043,7 +1043,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecuritySafeCritical]
-    internal unsafe static Counter* AllocLoadErrorSlot(Counter* slot)
+    internal unsafe static gcroot<string>* AllocLoadErrorSlot(gcroot<string>* slot)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(null);
         *(long*)slot = (long)value.ToPointer();

@@ -501,7 +501,7 @@ if (objData != null)
 VisitTypeObjectChain(ConvertNetObjectToManaged(objData));
 }
 }
-[System.Security.SecuritySafeCritical] internal static unsafe System.Collections.Generic.Dictionary<System.WeakReference, dotnetcli.NETObjectAdapter> AdapterTableFromHandle(NativeRef8C* a) {
+[System.Security.SecuritySafeCritical] internal static unsafe System.Collections.Generic.Dictionary<System.WeakReference, dotnetcli.NETObjectAdapter> AdapterTableFromHandle(gcroot<System.Collections.Generic.Dictionary<System.WeakReference, dotnetcli.NETObjectAdapter>>* a) {
 System.IntPtr handle = new System.IntPtr(*(long*)a);
 System.Runtime.InteropServices.GCHandle gcHandle = System.Runtime.InteropServices.GCHandle.FromIntPtr(handle);
 return (System.Collections.Generic.Dictionary<System.WeakReference, dotnetcli.NETObjectAdapter>)gcHandle.Target; }

@@ -12,7 +12,7 @@ internal partial class Module1
     internal static bool runtimeReady;
 
     // The adapter map's slot: a GCHandle to the map, made on first use and kept for the process.
-    private static unsafe ProcessId* adapterTable;
+    private static unsafe gcroot<Dictionary<WeakReference, NETObjectAdapter>>* adapterTable;
 
     // WeakReference keys compare by their targets, so a new WeakReference to the same object finds its entry.
     private class WeakReferenceTargetComparer : IEqualityComparer<WeakReference>
@@ -33,7 +33,7 @@ internal partial class Module1
     {
         if (adapterTable == null)
         {
-            adapterTable = (ProcessId*)@new(8);
+            adapterTable = (gcroot<Dictionary<WeakReference, NETObjectAdapter>>*)@new(8);
             AllocAdapterTable(adapterTable, new Dictionary<WeakReference, NETObjectAdapter>(new WeakReferenceTargetComparer()));
         }
         return GetAdapterTable(adapterTable);

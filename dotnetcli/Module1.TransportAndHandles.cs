@@ -352,35 +352,35 @@ internal partial class Module1
 		ReleaseAssemblyMethodInfo((dotnetcli.NETAssemblyMethodInfo*)method);
 	}
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe System.Type GetSystemType(Token* self /* this */)
+	internal static unsafe System.Type GetSystemType(gcroot<System.Type>* self /* this */)
 	{
 		return (System.Type)System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)self)).Target;
 	}
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe void FreeTypeHandle(Token* self /* this */)
+	internal static unsafe void FreeTypeHandle(gcroot<System.Type>* self /* this */)
 	{
 		System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)self)).Free();
 		*(long*)self = 0L;
 	}
-	internal static unsafe Token* SetTypeHandle(Token* self, System.Type t)
+	internal static unsafe gcroot<System.Type>* SetTypeHandle(gcroot<System.Type>* self, System.Type t)
 	{
 		*(long*)self = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt64();
 		return self;
 	}
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe System.Reflection.MethodInfo GetMethodInfo(Generation* self /* this */)
+	internal static unsafe System.Reflection.MethodInfo GetMethodInfo(gcroot<System.Reflection.MethodInfo>* self /* this */)
 	{
 		return (System.Reflection.MethodInfo)System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)self)).Target;
 	}
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe void FreeMethodInfoHandle(Generation* self /* this */)
+	internal static unsafe void FreeMethodInfoHandle(gcroot<System.Reflection.MethodInfo>* self /* this */)
 	{
 		System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)self)).Free();
 		*(long*)self = 0L;
 	}
-	internal static unsafe Generation* SetMethodInfoHandle(Generation* self, System.Reflection.MethodInfo t)
+	internal static unsafe gcroot<System.Reflection.MethodInfo>* SetMethodInfoHandle(gcroot<System.Reflection.MethodInfo>* self, System.Reflection.MethodInfo t)
 	{
 		*(long*)self = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt64();
 		return self;
@@ -652,7 +652,7 @@ internal partial class Module1
 	}
 	internal static unsafe object GetNetTypeObjectValue(dotnetcli.NETTypeObject* self)
 	{
-		return GetHandleTarget((Cookie*)self);
+		return GetHandleTarget((gcroot<object>*)self);
 	}
 	internal static unsafe sbyte* GetNoPropertyName(dotnetcli.NETPropInfo* info)
 	{
@@ -805,7 +805,7 @@ internal partial class Module1
 	}
 	internal static unsafe void* DeleteNetTypeObject(dotnetcli.NETTypeObject* self /* this */, uint flags)
 	{
-		FreeHandle((Cookie*)self);
+		FreeHandle((gcroot<object>*)self);
 		if ((flags & 1) != 0)
 		{
 			delete(self, 16uL);
@@ -814,50 +814,50 @@ internal partial class Module1
 	}
 	internal static unsafe void ReleaseNetTypeObject(dotnetcli.NETTypeObject* self /* this */)
 	{
-		FreeHandle((Cookie*)self);
+		FreeHandle((gcroot<object>*)self);
 	}
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe System.Reflection.FieldInfo GetFieldInfo(Length* self /* this */)
+	internal static unsafe System.Reflection.FieldInfo GetFieldInfo(gcroot<System.Reflection.FieldInfo>* self /* this */)
 	{
 		return (System.Reflection.FieldInfo)System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)self)).Target;
 	}
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe void FreeFieldInfoHandle(Length* self /* this */)
+	internal static unsafe void FreeFieldInfoHandle(gcroot<System.Reflection.FieldInfo>* self /* this */)
 	{
 		System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)self)).Free();
 		*(long*)self = 0L;
 	}
-	internal static unsafe Length* SetFieldInfoHandle(Length* self, System.Reflection.FieldInfo t)
+	internal static unsafe gcroot<System.Reflection.FieldInfo>* SetFieldInfoHandle(gcroot<System.Reflection.FieldInfo>* self, System.Reflection.FieldInfo t)
 	{
 		*(long*)self = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt64();
 		return self;
 	}
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe System.Reflection.PropertyInfo GetPropertyInfo(Flags* self /* this */)
+	internal static unsafe System.Reflection.PropertyInfo GetPropertyInfo(gcroot<System.Reflection.PropertyInfo>* self /* this */)
 	{
 		return (System.Reflection.PropertyInfo)System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)self)).Target;
 	}
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe void FreePropertyInfoHandle(Flags* self /* this */)
+	internal static unsafe void FreePropertyInfoHandle(gcroot<System.Reflection.PropertyInfo>* self /* this */)
 	{
 		System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)self)).Free();
 		*(long*)self = 0L;
 	}
-	internal static unsafe Flags* SetPropertyInfoHandle(Flags* self, System.Reflection.PropertyInfo t)
+	internal static unsafe gcroot<System.Reflection.PropertyInfo>* SetPropertyInfoHandle(gcroot<System.Reflection.PropertyInfo>* self, System.Reflection.PropertyInfo t)
 	{
 		*(long*)self = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt64();
 		return self;
 	}
 	[System.Security.SecuritySafeCritical]
-	internal static unsafe object GetHandleTarget(Cookie* self /* this */)
+	internal static unsafe object GetHandleTarget(gcroot<object>* self /* this */)
 	{
 		return System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)self)).Target;
 	}
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe Cookie* SetHandleTarget(Cookie* self /* this */, object t)
+	internal static unsafe gcroot<object>* SetHandleTarget(gcroot<object>* self /* this */, object t)
 	{
 		System.Runtime.InteropServices.GCHandle handle = System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)self));
 		handle.Target = t;
@@ -865,12 +865,12 @@ internal partial class Module1
 	}
 	[System.Diagnostics.DebuggerStepThrough]
 	[System.Security.SecurityCritical]
-	internal static unsafe void FreeHandle(Cookie* self /* this */)
+	internal static unsafe void FreeHandle(gcroot<object>* self /* this */)
 	{
 		System.Runtime.InteropServices.GCHandle.FromIntPtr(new System.IntPtr(*(long*)self)).Free();
 		*(long*)self = 0L;
 	}
-	internal static unsafe Cookie* AllocateHandle(Cookie* self, object t)
+	internal static unsafe gcroot<object>* AllocateHandle(gcroot<object>* self, object t)
 	{
 		*(long*)self = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(t)).ToInt64();
 		return self;

@@ -57,7 +57,7 @@ internal partial class Module1
 
     internal unsafe static void CopyNetTypeObject(NETTypeObject* src, NETTypeObject* dst)
     {
-        object coreObj = GetHandleTarget((Cookie*)src);
+        object coreObj = GetHandleTarget((gcroot<object>*)src);
         SetNetTypeObjectHandle(dst, coreObj);
     }
 
@@ -319,7 +319,7 @@ internal partial class Module1
     {
         object retObj = null;
         
-        if (netObj != null) retObj = GetHandleTarget((Cookie*)netObj);
+        if (netObj != null) retObj = GetHandleTarget((gcroot<object>*)netObj);
         
         return retObj;
     }

@@ -40,8 +40,6 @@ internal struct buw { }
 internal struct cjd { }
 internal struct cje { }
 internal struct CLRCrash { }
-internal struct Cookie { }
-internal struct Counter { }
 internal struct DetailBlob11 { }
 internal struct DetailBlob12 { }
 internal struct DetailBlob13 { }
@@ -51,10 +49,9 @@ internal struct ExceptionPayloadH { }
 internal struct ExceptionPayloadI { }
 internal struct ExceptionPayloadJ { }
 internal struct ExceptionPayloadK { }
-internal struct Flags { }
-internal struct Generation { }
+// C++/CLI's gcroot<T>: a native slot holding a GCHandle to a managed T.
+internal struct gcroot<T> { }
 internal struct GetPackageError { }
-internal struct Length { }
 internal struct MemoryBlock36 { }
 internal struct MemoryBlock37 { }
 internal struct MemoryBlock38 { }
@@ -64,19 +61,16 @@ internal struct MemoryBlock42 { }
 internal struct MemoryBlock64 { }
 internal struct Mprotected_mxArray { }
 public struct mxArray_tag { }
-internal struct NativeRef8C { }
 internal struct NETConstructor { }
 internal struct NETCoreGACError { }
 internal struct NETCoreGenericError { }
 internal struct NETExceptionMessage { }
 internal struct NETInterfaceImplClassInfo { }
 internal struct NETInterfaceImplPrivateCtor { }
-internal struct ProcessId { }
 internal struct ReferenceSlot { }
 internal struct SECURITY { }
 internal struct StreamIterator { }
 [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct StreamPosition { }
-internal struct Token { }
 internal struct TYPELOAD_ERR { }
 
 namespace aa

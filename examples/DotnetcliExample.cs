@@ -93,7 +93,7 @@ namespace Examples
             Module1.SetNetTypeObjectHandle(slot, target);
             Module1.ReleaseAdapter(slot);
             Console.WriteLine("  after ReleaseAdapter: found {0}", Module1.FindAdapter(target) != null);
-            Token* typeSlot = (Token*)Module1.@new(8);
+            gcroot<Type>* typeSlot = (gcroot<Type>*)Module1.@new(8);
             Module1.SetTypeHandle(typeSlot, typeof(ICalculator));
             Console.Write("  Type slot holds " + Module1.GetSystemType(typeSlot).Name);
             Module1.FreeTypeHandle(typeSlot);

@@ -175,7 +175,7 @@ namespace Tests
             Module1.ReleaseAdapter(slot);
             Assert.Null(Module1.FindAdapter(target));
 
-            var typeSlot = (Token*)Module1.@new(8);
+            var typeSlot = (gcroot<Type>*)Module1.@new(8);
             Module1.SetTypeHandle(typeSlot, typeof(IHostCounter));
             Assert.Same(typeof(IHostCounter), Module1.GetSystemType(typeSlot));
             Module1.FreeTypeHandle(typeSlot);

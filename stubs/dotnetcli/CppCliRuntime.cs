@@ -61,12 +61,12 @@ internal partial class Module1
     internal static unsafe void InitializeModule(LanguageSupport* languageSupport)
     {
         ReportDefaultAppDomainFailure(languageSupport);
-        SetLoadErrorMessage((Counter*)languageSupport, "The C++ module failed to load during its native initialization.\n");
+        SetLoadErrorMessage((gcroot<string>*)languageSupport, "The C++ module failed to load during its native initialization.\n");
         __scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_native_startup_state_initialized;
         nativeInitialized = true;
         _initatexit_m();
         processCallbacksPending = true;
-        SetLoadErrorMessage((Counter*)languageSupport, "The C++ module failed to load during its appdomain initialization.\n");
+        SetLoadErrorMessage((gcroot<string>*)languageSupport, "The C++ module failed to load during its appdomain initialization.\n");
         _initatexit_app_domain();
         appDomainCallbacksPending = true;
         exitCounter = 1;
