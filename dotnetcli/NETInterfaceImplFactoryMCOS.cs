@@ -18,13 +18,13 @@ namespace dotnetcli
     partial class NETInterfaceImplFactory
     {
         /// <summary>
-        /// This static variable byrefers to the ModuleBuilder being used in the outermost AppDomain.
+        /// This static variable refers to the ModuleBuilder being used in the outermost AppDomain.
         /// It is used for all MCOS class type creation.
         /// </summary>
         static private ModuleBuilder moduleBuilder = null;
 
         /// <summary>
-        /// This static variable byrefers to the AssemblyBuilder being used in the outermost AppDomain.
+        /// This static variable refers to the AssemblyBuilder being used in the outermost AppDomain.
         /// It is used for all MCOS class type creation.
         /// </summary>
         static private AssemblyBuilder assemblyBuilder = null;
@@ -86,7 +86,7 @@ namespace dotnetcli
         }
 
         /// <summary>
-        /// Create a shared assembly used byrefor any dynamically generated classes.
+        /// Create a shared assembly used for any dynamically generated classes.
         /// </summary>
         static private AssemblyBuilder getAssemblyBuilder()
         {
@@ -180,7 +180,7 @@ namespace dotnetcli
             {
                 System.Type paramType = parameters[i].ParameterType;
 
-                // byrefences to primitives should be byrefences for param types
+                // by-refs to primitives should be by-refs for param types
                 paramTypes[i] = paramType;
             }
 
@@ -216,7 +216,7 @@ namespace dotnetcli
             ILGenerator ilGenerator = methBldr.GetILGenerator();
 
             //
-            // There are a few locals that are byrequired to shuttle input parameters
+            // There are a few locals that are required to shuttle input parameters
             // and return values.
             //
             ParameterInfo[] parameters = methInfo.GetParameters();
@@ -282,7 +282,7 @@ namespace dotnetcli
 
                                 if (paramType.IsValueType)
                                 {
-                                    // Get the value type inside the byrefence.
+                                    // Get the value type inside the by-ref.
                                     ilGenerator.Emit(OpCodes.Ldobj , paramType); 
 
                                     // Make sure that value is boxed.
@@ -290,7 +290,7 @@ namespace dotnetcli
                                 }
                                 else
                                 {
-                                    // Get the reference inside the byrefence.
+                                    // Get the reference inside the by-ref.
                                     ilGenerator.Emit(OpCodes.Ldind_Ref);
                                 }
                             }
@@ -311,7 +311,7 @@ namespace dotnetcli
             }
 
             // 
-            // The MethodInfo of the generated method is byrequired as an argument to
+            // The MethodInfo of the generated method is required as an argument to
             // NETDynamicMethodCall.methodImpl so as to correctly correlate the returned 
             // metadata from the actual call method.
             //
@@ -347,7 +347,7 @@ namespace dotnetcli
                 ilGenerator.Emit(OpCodes.Stloc, outValue); // place output value in local
             }
             //
-            // Copy back values for parameters that are byrequested as ref or out parameters.
+            // Copy back values for parameters that are requested as ref or out parameters.
             //
             for (int i = 0; i < parameters.Length; i++)
             {
@@ -365,7 +365,7 @@ namespace dotnetcli
                     }
 
                     //
-                    // parameters dereferenced as byrequired.
+                    // parameters dereferenced as required.
                     //
                     ilGenerator.Emit(OpCodes.Ldarg, i + 1);
                     ilGenerator.Emit(OpCodes.Ldloc, tempVal);
