@@ -60,17 +60,17 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsComInterfaceClass(dotnetcli.NETInterfaceClassInfo* classInfo) => true;
 
-    internal static unsafe object ToManagedString(NativeLayouts.jl* mlString) => new string(zcb(mlString));
+    internal static unsafe object ToManagedString(NativeLayouts.jl* mlString) => new string(GetStringData(mlString));
 
     internal static unsafe void ReleaseNetClassCreationKey(component_MATLAB.component_NET.catalog_NETConversionMaps.key_ClassCreation* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
     internal static unsafe void ReleaseNetComConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_COMConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
-    internal static unsafe mcos.COSValue* ConvertStringToCosValue(dotnetcli.StringConverter* converter, mcos.COSValue* result, mcos.COSValue value) { InitCosValue(result, (void*)pze(value)); return result; }
+    internal static unsafe mcos.COSValue* ConvertStringToCosValue(dotnetcli.StringConverter* converter, mcos.COSValue* result, mcos.COSValue value) { InitCosValue(result, (void*)GetCosValuePointer(value)); return result; }
 
     internal static unsafe void ReleaseNetStringConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_StringConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
-    internal static unsafe mcos.COSValue* ConvertCharArrayToCosValue(dotnetcli.CharArrayConverter* converter, mcos.COSValue* result, mcos.COSValue value) { InitCosValue(result, (void*)pze(value)); return result; }
+    internal static unsafe mcos.COSValue* ConvertCharArrayToCosValue(dotnetcli.CharArrayConverter* converter, mcos.COSValue* result, mcos.COSValue value) { InitCosValue(result, (void*)GetCosValuePointer(value)); return result; }
 
     internal static unsafe void ReleaseNetCharArrayConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_CharArrayConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
@@ -96,7 +96,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseNetDictionaryConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_DictionaryConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
-    internal static unsafe NativeLayouts.Block8Bytes45* ResetContainer(NativeLayouts.Block8Bytes45* container) { tlq((NativeLayouts.apq*)container); return container; }
+    internal static unsafe NativeLayouts.Block8Bytes45* ResetContainer(NativeLayouts.Block8Bytes45* container) { Construct((NativeLayouts.apq*)container); return container; }
 
     internal static unsafe void ReleaseNetInvalidCellElementKey(component_MATLAB.component_NET.catalog_NetConversion.key_InvalidCellElement* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
@@ -118,15 +118,15 @@ internal partial class Module1
 
     internal static unsafe void ReleaseObjectCreationError(MATLAB.NET.ObjectCreationError* error) { DestroyMessageId((resource_core.BaseMsgID*)error); }
 
-    internal static unsafe mxArray_tag* ConvertToMxArray(mxArray_tag* src, ulong numSrcDims, NativeLayouts.StreamBuffer* typeName, NativeLayouts.kt* outDims) => qbl(src, numSrcDims, typeName, outDims, false);
+    internal static unsafe mxArray_tag* ConvertToMxArray(mxArray_tag* src, ulong numSrcDims, NativeLayouts.StreamBuffer* typeName, NativeLayouts.kt* outDims) => ConvertArrayForNetType(src, numSrcDims, typeName, outDims, false);
 
-    internal static unsafe mxArray_tag* ConvertToMxArrayChecked(mxArray_tag* src, ulong numSrcDims, NativeLayouts.StreamBuffer* typeName, NativeLayouts.kt* outDims) => qbl(src, numSrcDims, typeName, outDims, true);
+    internal static unsafe mxArray_tag* ConvertToMxArrayChecked(mxArray_tag* src, ulong numSrcDims, NativeLayouts.StreamBuffer* typeName, NativeLayouts.kt* outDims) => ConvertArrayForNetType(src, numSrcDims, typeName, outDims, true);
 
-    internal static unsafe NativeLayouts.Block8Bytes61* AssignSequenceRange(NativeLayouts.Block8Bytes61* sequence, NativeLayouts.apv* first, NativeLayouts.apw* last) { tlq((NativeLayouts.apq*)sequence, (NativeLayouts.apv*)first, (NativeLayouts.apw*)last); return sequence; }
+    internal static unsafe NativeLayouts.Block8Bytes61* AssignSequenceRange(NativeLayouts.Block8Bytes61* sequence, NativeLayouts.apv* first, NativeLayouts.apw* last) { Construct((NativeLayouts.apq*)sequence, (NativeLayouts.apv*)first, (NativeLayouts.apw*)last); return sequence; }
 
-    internal static unsafe NativeLayouts.apo* AssignSizedContainer(NativeLayouts.apo* container, ulong* count, NativeLayouts._Container_base0* proxy) { tmb((NativeLayouts.apt*)container, (ulong*)count, (NativeLayouts._Container_base0*)proxy); return container; }
+    internal static unsafe NativeLayouts.apo* AssignSizedContainer(NativeLayouts.apo* container, ulong* count, NativeLayouts._Container_base0* proxy) { Construct((NativeLayouts.apt*)container, (ulong*)count, (NativeLayouts._Container_base0*)proxy); return container; }
 
-    internal static unsafe NativeLayouts.Block8Bytes45* AssignContainerRange(NativeLayouts.Block8Bytes45* container, NativeLayouts.apv* first, NativeLayouts.apw* last) { tlq((NativeLayouts.apq*)container, (NativeLayouts.apv*)first, (NativeLayouts.apw*)last); return container; }
+    internal static unsafe NativeLayouts.Block8Bytes45* AssignContainerRange(NativeLayouts.Block8Bytes45* container, NativeLayouts.apv* first, NativeLayouts.apw* last) { Construct((NativeLayouts.apq*)container, (NativeLayouts.apv*)first, (NativeLayouts.apw*)last); return container; }
 
     [System.Runtime.CompilerServices.SpecialName()]
     internal static unsafe NativeLayouts.alp* AssignIterator(NativeLayouts.alp* target, NativeLayouts.alp* source) => target;

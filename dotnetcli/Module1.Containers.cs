@@ -23,7 +23,7 @@ internal partial class Module1
         *(long*)a = num;
         if (num != 0L)
         {
-            szp(num + 32L, 1uL, NativeLayouts.memory_order.memory_order_relaxed);
+            AtomicAdd(num + 32L, 1uL, NativeLayouts.memory_order.memory_order_relaxed);
         }
         return a;
     }
@@ -184,14 +184,14 @@ internal partial class Module1
 
     internal unsafe static mwboost.exception_ptr* AssignExceptionPtr(mwboost.exception_ptr* a, mwboost.kf* ptr)
     {
-        szi((mwboost.kf*)a, ptr);
+        Assign((mwboost.kf*)a, ptr);
         return a;
     }
 
     [SpecialName]
     internal unsafe static mwboost.exception_ptr* CopyAssignExceptionPtr(mwboost.exception_ptr* a, mwboost.exception_ptr* A_0)
     {
-        szi((mwboost.kf*)a, (mwboost.kf*)A_0);
+        Assign((mwboost.kf*)a, (mwboost.kf*)A_0);
         return a;
     }
 
@@ -339,7 +339,7 @@ internal partial class Module1
 
     internal unsafe static cppcompat.detail.span.gd* ConvertSpanFromArray(coretypes.array.jr* a, cppcompat.detail.span.gd* b)
     {
-        tau(b, (mwboost.container.ContainerBlob2*)a, 0L);
+        MakeSpan(b, (mwboost.container.ContainerBlob2*)a, 0L);
         return b;
     }
 
@@ -432,7 +432,7 @@ internal partial class Module1
 
     internal unsafe static void DeallocatePsBuffer(mwboost.container.ContainerBlob14* a, ulong** p, ulong n)
     {
-        ogq((mwboost.container.kz*)a, (ulong*)(*(long*)p), n);
+        Deallocate((mwboost.container.kz*)a, (ulong*)(*(long*)p), n);
     }
 
     [SpecialName]
@@ -448,7 +448,7 @@ internal partial class Module1
 
     internal unsafe static void DeallocatePxBuffer(mwboost.container.ContainerBlob13* a, StringElementPtr** p, ulong n)
     {
-        ogr((mwboost.container.lb*)a, (StringElementPtr*)(*(long*)p), n);
+        Deallocate((mwboost.container.lb*)a, (StringElementPtr*)(*(long*)p), n);
     }
 
     [SpecialName]
@@ -475,12 +475,12 @@ internal partial class Module1
 
     internal unsafe static void DeallocateKzBuffer(mwboost.container.kz* a, ulong* p, ulong n)
     {
-        ogq(a, p, n);
+        Deallocate(a, p, n);
     }
 
     internal unsafe static void DeallocateLbBuffer(mwboost.container.lb* a, StringElementPtr* p, ulong n)
     {
-        ogr(a, p, n);
+        Deallocate(a, p, n);
     }
 
     internal unsafe static mwboost.container.pt* CastKzToPtMove(mwboost.container.kz* a)
@@ -606,7 +606,7 @@ internal partial class Module1
     internal unsafe static ulong* ForwardPsAllocation(mwboost.container.ContainerBlob14* a, uint command, ulong limit_size, ulong* prefer_in_recvd_out_size, ulong** reuse)
     {
         mwboost.move_detail.gg gg = default(mwboost.move_detail.gg);
-        return okf(a, gg, command, limit_size, prefer_in_recvd_out_size, reuse);
+        return AllocationCommand(a, gg, command, limit_size, prefer_in_recvd_out_size, reuse);
     }
 
     internal unsafe static mwboost.container.Support.gi* ReturnDtlGi(mwboost.container.ContainerBlob11* a, mwboost.container.Support.gi* b, mwboost.container.value_init_t A_0)
@@ -772,14 +772,14 @@ internal partial class Module1
     internal unsafe static NativeLayouts.ox* ConstructStdOx(NativeLayouts.ox* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
         NativeLayouts.gv param = __param0;
-        tbr((NativeLayouts.rl*)a, param, __param1);
+        Construct((NativeLayouts.rl*)a, param, __param1);
         return a;
     }
 
     internal unsafe static NativeLayouts.oy* ConstructStdOy(NativeLayouts.oy* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
         NativeLayouts.gv param = __param0;
-        tbs((NativeLayouts.rk*)a, param, __param1);
+        Construct((NativeLayouts.rk*)a, param, __param1);
         return a;
     }
 
@@ -934,14 +934,14 @@ internal partial class Module1
     internal unsafe static NativeLayouts.pe* ConstructStdPe(NativeLayouts.pe* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
         NativeLayouts.gv param = __param0;
-        tbr((NativeLayouts.rl*)a, param, __param1);
+        Construct((NativeLayouts.rl*)a, param, __param1);
         return a;
     }
 
     internal unsafe static NativeLayouts.pf* ConstructStdPf(NativeLayouts.pf* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
         NativeLayouts.gv param = __param0;
-        tbs((NativeLayouts.rk*)a, param, __param1);
+        Construct((NativeLayouts.rk*)a, param, __param1);
         return a;
     }
 
@@ -1018,14 +1018,14 @@ internal partial class Module1
     internal unsafe static NativeLayouts.pg* ConstructStdPg(NativeLayouts.pg* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
         NativeLayouts.gv param = __param0;
-        tbr((NativeLayouts.rl*)a, param, __param1);
+        Construct((NativeLayouts.rl*)a, param, __param1);
         return a;
     }
 
     internal unsafe static NativeLayouts.ph* ConstructStdPh(NativeLayouts.ph* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
         NativeLayouts.gv param = __param0;
-        tbs((NativeLayouts.rk*)a, param, __param1);
+        Construct((NativeLayouts.rk*)a, param, __param1);
         return a;
     }
 
@@ -1052,48 +1052,48 @@ internal partial class Module1
     {
         if ((void*)last == (void*)pos)
         {
-            otg(a, n, last);
+            ValueInitialize(a, n, last);
             return;
         }
         if (n == 0)
         {
             return;
         }
-        osr(a, pos, last, n, insertion_proxy);
+        InsertValueInitialized(a, pos, last, n, insertion_proxy);
     }
 
     [SpecialName]
     internal unsafe static NativeLayouts.md* CopyAssignStdMd(NativeLayouts.md* a, NativeLayouts.md* A_0)
     {
-        tbl((NativeLayouts.xm*)a, (NativeLayouts.xm*)A_0);
+        Assign((NativeLayouts.xm*)a, (NativeLayouts.xm*)A_0);
         return a;
     }
 
     [SpecialName]
     internal unsafe static NativeLayouts.xj* CopyAssignStdXj(NativeLayouts.xj* a, NativeLayouts.xj* A_0)
     {
-        tbl((NativeLayouts.xm*)a, (NativeLayouts.xm*)A_0);
+        Assign((NativeLayouts.xm*)a, (NativeLayouts.xm*)A_0);
         return a;
     }
 
     [SpecialName]
     internal unsafe static NativeLayouts.xk* CopyAssignStdXk(NativeLayouts.xk* a, NativeLayouts.xk* A_0)
     {
-        tbl((NativeLayouts.xm*)a, (NativeLayouts.xm*)A_0);
+        Assign((NativeLayouts.xm*)a, (NativeLayouts.xm*)A_0);
         return a;
     }
 
     [SpecialName]
     internal unsafe static NativeLayouts.xl* CopyAssignStdXl(NativeLayouts.xl* a, NativeLayouts.xl* A_0)
     {
-        tbl((NativeLayouts.xm*)a, (NativeLayouts.xm*)A_0);
+        Assign((NativeLayouts.xm*)a, (NativeLayouts.xm*)A_0);
         return a;
     }
 
     [SpecialName]
     internal unsafe static foundation.core.util.bu.__l2.ScopeLock* CopyAssignUtilIx(foundation.core.util.bu.__l2.ScopeLock* a, foundation.core.util.bu.__l2.ScopeLock* A_0)
     {
-        szq((NativeLayouts.iw*)a, (NativeLayouts.iw*)A_0);
+        Assign((NativeLayouts.iw*)a, (NativeLayouts.iw*)A_0);
         return a;
     }
 
@@ -1106,14 +1106,14 @@ internal partial class Module1
     internal unsafe static NativeLayouts.pi* ConstructStdPi(NativeLayouts.pi* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
         NativeLayouts.gv param = __param0;
-        tbr((NativeLayouts.rl*)a, param, __param1);
+        Construct((NativeLayouts.rl*)a, param, __param1);
         return a;
     }
 
     internal unsafe static NativeLayouts.pj* ConstructStdPj(NativeLayouts.pj* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
         NativeLayouts.gv param = __param0;
-        tbs((NativeLayouts.rk*)a, param, __param1);
+        Construct((NativeLayouts.rk*)a, param, __param1);
         return a;
     }
 
@@ -1129,7 +1129,7 @@ internal partial class Module1
 
     internal unsafe static void FillLbRange(mwboost.container.Support.gi* b, mwboost.container.lb* a, StringElementPtr* p, ulong n)
     {
-        otg(a, n, p);
+        ValueInitialize(a, n, p);
     }
 
     internal unsafe static void ReleaseSpCountedA(mwboost.detail.DetailBlob9* a)
@@ -1144,13 +1144,13 @@ internal partial class Module1
 
     internal unsafe static NativeLayouts.pl* ConstructStdPl(NativeLayouts.pl* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
-        tbr((NativeLayouts.rl*)a, __param0, __param1);
+        Construct((NativeLayouts.rl*)a, __param0, __param1);
         return a;
     }
 
     internal unsafe static NativeLayouts.pk* ConstructStdPk(NativeLayouts.pk* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
-        tbs((NativeLayouts.rk*)a, __param0, __param1);
+        Construct((NativeLayouts.rk*)a, __param0, __param1);
         return a;
     }
 

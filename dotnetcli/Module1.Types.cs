@@ -104,12 +104,12 @@ internal partial class Module1
 
     internal unsafe static bsj* GetInvocationSlotHolder(bru.invocation_state* a)
     {
-        return tts((bub*)a);
+        return GetSlotHolder((bub*)a);
     }
 
     internal unsafe static bta* CopyInvocationBuffer(bsj* a, bta* b)
     {
-        ttu((btd*)a, b);
+        CopyConstructInto((btd*)a, b);
 
         return b;
     }
@@ -566,42 +566,42 @@ internal partial class Module1
 
     internal unsafe static Block8Bytes48* ResetBum(Block8Bytes48* a)
     {
-        tvo((bup*)a);
+        Construct((bup*)a);
         
         return a;
     }
 
     internal unsafe static bta* ApplyBuqWithArgs(bta* a, bun* A_0, buo* A_1)
     {
-        tvp((buq*)a, A_0, A_1);
+        Construct((buq*)a, A_0, A_1);
         
         return a;
     }
 
     internal unsafe static bjv* ApplyBjvWithArgs(bjv* a, bun* A_0, buo* A_1)
     {
-        tvp((buq*)a, A_0, A_1);
+        Construct((buq*)a, A_0, A_1);
         
         return a;
     }
 
     internal unsafe static Block8Bytes64* ApplyBjwWithArgs(Block8Bytes64* a, buw* A_0, buf* A_1)
     {
-        tvo((bup*)a, A_0, A_1);
+        Construct((bup*)a, A_0, A_1);
         
         return a;
     }
 
     internal unsafe static Block8Bytes48* ResetBumWithArgs(Block8Bytes48* a, buw* A_0, buf* A_1)
     {
-        tvo((bup*)a, A_0, A_1);
+        Construct((bup*)a, A_0, A_1);
         
         return a;
     }
 
     internal unsafe static bjv* ResetBjv(bjv* a)
     {
-        tvp((buq*)a);
+        Construct((buq*)a);
         
         return a;
     }
@@ -613,7 +613,7 @@ internal partial class Module1
     [SpecialName]
     internal unsafe static slot_base* AssignSlotBase(slot_base* a, slot_base* A_0)
     {
-        twe((bkj*)a, (bkj*)A_0);
+        Assign((bkj*)a, (bkj*)A_0);
 
         return a;
     }

@@ -1,7 +1,7 @@
 // Stand-in for the host's array API (mxArray): create an array of a class and dimensions, ask its class, dimensions,
 // element count and data, destroy it, set its scope; cell arrays (each element a host array); convert it to another
-// class (ConvertClass), copy it for a conversion (qbl); the protected-array holder; and the host's dictionary (its keys
-// and values arrays).
+// class (ConvertClass), copy it for a conversion (ConvertArrayForNetType); the protected-array holder; and the host's
+// dictionary (its keys and values arrays).
 // An array is a block of unmanaged memory (HostArray) holding its class, scope, dimensions and a pointer to its data,
 // stored column by column as the host stores it.
 using System;
@@ -150,7 +150,7 @@ internal partial class Module1
     }
 
     // The host's conversion of an array for a named .NET type: a copy of the array, of its own class.
-    internal static unsafe mxArray_tag* qbl(mxArray_tag* src, ulong numSrcDims, NativeLayouts.StreamBuffer* typeName, NativeLayouts.kt* outDims, bool check)
+    internal static unsafe mxArray_tag* ConvertArrayForNetType(mxArray_tag* src, ulong numSrcDims, NativeLayouts.StreamBuffer* typeName, NativeLayouts.kt* outDims, bool check)
     {
         return ConvertClass(src, mxGetClassID(src));
     }

@@ -59,26 +59,23 @@ internal partial class Module1
     internal static unsafe void utFree(void* p) => Marshal.FreeHGlobal((IntPtr)p);
 
     // Constructors and assignments.
-    internal static unsafe void tlq(NativeLayouts.apq* a) => *(void**)a = null;
-    internal static unsafe void tvo(bup* a) => *(void**)a = null;
-    internal static unsafe void tvp(buq* a) => *(void**)a = null;
-    internal static unsafe void tvo(bup* a, buw* b, buf* c) => *(void**)a = null;
-    internal static unsafe void tvp(buq* a, bun* b, buo* c) => *(void**)a = null;
+    internal static unsafe void Construct(NativeLayouts.apq* a) => *(void**)a = null;
+    internal static unsafe void Construct(bup* a) => *(void**)a = null;
+    internal static unsafe void Construct(buq* a) => *(void**)a = null;
+    internal static unsafe void Construct(bup* a, buw* b, buf* c) => *(void**)a = null;
+    internal static unsafe void Construct(buq* a, bun* b, buo* c) => *(void**)a = null;
     internal static unsafe void InitWithValue(NativeLayouts.StdObjectBase* a, NativeLayouts.ValueTag tag) => *(void**)a = null;
     internal static unsafe void InitWithAllocator(NativeLayouts.StdObjectBase* a, NativeLayouts.AllocatorTag tag, NativeLayouts.NativeString* s) => CopyConstruct(a, (NativeLayouts.StdObjectBase*)s);
     internal static unsafe void InitWithKey(NativeLayouts.StdObjectBase* a, NativeLayouts.KeyTag tag, NativeLayouts.StreamBuffer* s) => CopyConstruct(a, (NativeLayouts.StdObjectBase*)s);
-    internal static unsafe void ttu(btd* a, bta* b) => CopyConstruct((btd*)b, a);
-    internal static unsafe void tbr(NativeLayouts.rl* a, NativeLayouts.gv tag, StringArrayVariant** v) => *(void**)a = *v;
-    internal static unsafe void tbs(NativeLayouts.rk* a, NativeLayouts.gv tag, StringArrayVariant** v) => *(void**)a = *v;
-    internal static unsafe bsj* tts(bub* a) => *(bsj**)a;
+    internal static unsafe void CopyConstructInto(btd* a, bta* b) => CopyConstruct((btd*)b, a);
+    internal static unsafe void Construct(NativeLayouts.rl* a, NativeLayouts.gv tag, StringArrayVariant** v) => *(void**)a = *v;
+    internal static unsafe void Construct(NativeLayouts.rk* a, NativeLayouts.gv tag, StringArrayVariant** v) => *(void**)a = *v;
+    internal static unsafe bsj* GetSlotHolder(bub* a) => *(bsj**)a;
     internal static unsafe void CopyStdObject(NativeLayouts.StdObjectA* a, NativeLayouts.StdObjectA* b) => AssignText(a, b);
-    internal static unsafe void szi(mwboost.kf* a, mwboost.kf* b) => AssignText(a, b);
-    internal static unsafe void szq(NativeLayouts.iw* a, NativeLayouts.iw* b) => AssignText(a, b);
-    internal static unsafe void tbl(NativeLayouts.xm* a, NativeLayouts.xm* b) => AssignText(a, b);
-    internal static unsafe void twe(bkj* a, bkj* b) => AssignText(a, b);
+    internal static unsafe void Assign<T>(T* a, T* b) where T : unmanaged => AssignText(a, b);
 
     // A sequence built from the bytes [first, last), and one of count zeroed elements.
-    internal static unsafe void tlq(NativeLayouts.apq* a, NativeLayouts.apv* first, NativeLayouts.apw* last)
+    internal static unsafe void Construct(NativeLayouts.apq* a, NativeLayouts.apv* first, NativeLayouts.apw* last)
     {
         long length = (byte*)last - (byte*)first;
         void* data = @new((ulong)length);
@@ -86,7 +83,7 @@ internal partial class Module1
         *(void**)a = data;
     }
 
-    internal static unsafe void tmb(NativeLayouts.apt* a, ulong* count, NativeLayouts._Container_base0* proxy)
+    internal static unsafe void Construct(NativeLayouts.apt* a, ulong* count, NativeLayouts._Container_base0* proxy)
     {
         byte* data = (byte*)@new(*count * 8);
         for (ulong i = 0; i < *count * 8; i++) data[i] = 0;
@@ -115,9 +112,9 @@ internal partial class Module1
         return e;
     }
 
-    internal static unsafe sbyte* zcb(NativeLayouts.jl* s) => *(sbyte**)s;
+    internal static unsafe sbyte* GetStringData(NativeLayouts.jl* s) => *(sbyte**)s;
 
-    internal static unsafe void szp(long address, ulong n, NativeLayouts.memory_order order) => Interlocked.Add(ref *(long*)address, (long)n);
+    internal static unsafe void AtomicAdd(long address, ulong n, NativeLayouts.memory_order order) => Interlocked.Add(ref *(long*)address, (long)n);
 
     internal static unsafe void FreeBlock(ulong element)
     {
@@ -132,25 +129,25 @@ internal partial class Module1
     internal static unsafe ulong* AsUlongPointer(ulong* p) => p;
     internal static unsafe StringElementPtr* UnwrapStringBlock(long p) => (StringElementPtr*)p;
     internal static unsafe StringElementPtr* AsStringPtrPointer(StringElementPtr* p) => p;
-    internal static unsafe void tau(cppcompat.detail.span.gd* span, mwboost.container.ContainerBlob2* array, long offset) => *(byte**)span = *(byte**)array + offset;
-    internal static unsafe void ogq(mwboost.container.kz* a, ulong* p, ulong n) => delete(p, n * 8);
-    internal static unsafe void ogr(mwboost.container.lb* a, StringElementPtr* p, ulong n) => delete(p, n * 8);
+    internal static unsafe void MakeSpan(cppcompat.detail.span.gd* span, mwboost.container.ContainerBlob2* array, long offset) => *(byte**)span = *(byte**)array + offset;
+    internal static unsafe void Deallocate(mwboost.container.kz* a, ulong* p, ulong n) => delete(p, n * 8);
+    internal static unsafe void Deallocate(mwboost.container.lb* a, StringElementPtr* p, ulong n) => delete(p, n * 8);
 
-    internal static unsafe ulong* okf(mwboost.container.ContainerBlob14* a, mwboost.move_detail.gg tag, uint command, ulong limit, ulong* preferredSize, ulong** reuse)
+    internal static unsafe ulong* AllocationCommand(mwboost.container.ContainerBlob14* a, mwboost.move_detail.gg tag, uint command, ulong limit, ulong* preferredSize, ulong** reuse)
     {
         return (ulong*)@new(*preferredSize * 8);
     }
 
-    internal static unsafe void otg(mwboost.container.lb* a, ulong n, StringElementPtr* p)
+    internal static unsafe void ValueInitialize(mwboost.container.lb* a, ulong n, StringElementPtr* p)
     {
         for (ulong i = 0; i < n; i++) ((long*)p)[i] = 0;
     }
 
-    internal static unsafe void osr(mwboost.container.lb* a, StringElementPtr* pos, StringElementPtr* last, ulong n, mwboost.container.Support.gi proxy)
+    internal static unsafe void InsertValueInitialized(mwboost.container.lb* a, StringElementPtr* pos, StringElementPtr* last, ulong n, mwboost.container.Support.gi proxy)
     {
         long bytes = (byte*)last - (byte*)pos;
         Buffer.MemoryCopy(pos, (long*)pos + n, bytes, bytes);
-        otg(a, n, pos);
+        ValueInitialize(a, n, pos);
     }
 
     internal static void ThrowLengthError() => throw new SEHException("container: requested size exceeds max_size()");

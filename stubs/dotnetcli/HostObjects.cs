@@ -85,7 +85,7 @@ internal partial class Module1
     // Value slots and identifier keys: a value holds one pointer; a key holds an object handle.
     internal static unsafe void InitCosValue(mcos.COSValue* value) => *(void**)value = null;
     internal static unsafe void InitCosValue(mcos.COSValue* value, void* item) => *(void**)value = item;
-    internal static unsafe void* pze(mcos.COSValue value) => *(void**)&value;
+    internal static unsafe void* GetCosValuePointer(mcos.COSValue value) => *(void**)&value;
     internal static unsafe void InitIdentifierKey(mcos.IdentifierKey* key, mcos.ObjectHandle handle) => *(mcos.ObjectHandle*)key = handle;
     internal static unsafe void ResetIdentifierKey(mcos.IdentifierKey* key) => *(void**)key = null;
 }
