@@ -715,13 +715,13 @@ internal partial class Module1
             SetCurrentHandleTarget(new object());
             referenceCount = 0;
         }
-        referenceCount = referenceCount + 1;
+        referenceCount++;
     }
 
     [SecurityCritical]
     internal static void ReleaseReference()
     {
-        referenceCount = referenceCount + -1;
+        referenceCount--;
         if (referenceCount == 0)
         {
             FreeHandle();
@@ -780,24 +780,22 @@ internal partial class Module1
     [SecurityCritical]
     internal unsafe static int _initatexit_m()
     {
-        bool result = true;
-        int result2 = 0;
-        if (TryAcquireReference() == result)
+        int result = 0;
+        if (TryAcquireReference())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
             onExitBegin = (delegate*<void>*)EncodePointer(intPtr.ToPointer());
             onExitEnd = onExitBegin;
             onExitListSize = 32uL;
-            result2 = 1;
+            result = 1;
         }
-        return result2;
+        return result;
     }
 
     [SecurityCritical]
     internal unsafe static int _initatexit_app_domain()
     {
-        bool result = true;
-        if (TryAcquireReference() == result)
+        if (TryAcquireReference())
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
             __onexitbegin_app_domain = (delegate*<void>*)EncodePointer(intPtr.ToPointer());

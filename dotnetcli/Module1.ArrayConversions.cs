@@ -66,11 +66,11 @@ internal partial class Module1
 
     internal static unsafe void ReleaseNetComConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_COMConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
-    internal static unsafe mcos.COSValue* ConvertStringToCosValue(dotnetcli.StringConverter* converter, mcos.COSValue* result, mcos.COSValue value) { InitCosValue(result, (void*)GetCosValuePointer(value)); return result; }
+    internal static unsafe mcos.COSValue* ConvertStringToCosValue(dotnetcli.StringConverter* converter, mcos.COSValue* result, mcos.COSValue value) { InitCosValue(result, GetCosValuePointer(value)); return result; }
 
     internal static unsafe void ReleaseNetStringConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_StringConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 
-    internal static unsafe mcos.COSValue* ConvertCharArrayToCosValue(dotnetcli.CharArrayConverter* converter, mcos.COSValue* result, mcos.COSValue value) { InitCosValue(result, (void*)GetCosValuePointer(value)); return result; }
+    internal static unsafe mcos.COSValue* ConvertCharArrayToCosValue(dotnetcli.CharArrayConverter* converter, mcos.COSValue* result, mcos.COSValue value) { InitCosValue(result, GetCosValuePointer(value)); return result; }
 
     internal static unsafe void ReleaseNetCharArrayConversionKey(component_MATLAB.component_NET.catalog_NetConversion.key_CharArrayConversion* key) { DestroyMessageId((resource_core.BaseMsgID*)key); }
 

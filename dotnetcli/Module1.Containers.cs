@@ -136,8 +136,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool IsElementNotOne(coretypes.array.detail.bn.__l2.ew* a, ulong element)
     {
-        int num = (element != 1) ? 1 : 0;
-        return num != 0;
+        return element != 1;
     }
 
     internal unsafe static void DestroyMissingNotSupported(MATLAB.@string.MissingNotSupported* a)
@@ -572,10 +571,9 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AreContainerUhEqual(mwboost.container.ContainerBlob10* l, mwboost.container.ContainerBlob10* r)
+    internal unsafe static bool AreContainerUhNotEqual(mwboost.container.ContainerBlob10* l, mwboost.container.ContainerBlob10* r)
     {
-        int num = (*(long*)l != *(long*)r) ? 1 : 0;
-        return num != 0;
+        return *(long*)l != *(long*)r;
     }
 
     internal unsafe static ulong* GetContainerUhPointer(mwboost.container.ContainerBlob10* a)
@@ -771,15 +769,13 @@ internal partial class Module1
 
     internal unsafe static NativeLayouts.ox* ConstructStdOx(NativeLayouts.ox* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
-        NativeLayouts.gv param = __param0;
-        Construct((NativeLayouts.rl*)a, param, __param1);
+        Construct((NativeLayouts.rl*)a, __param0, __param1);
         return a;
     }
 
     internal unsafe static NativeLayouts.oy* ConstructStdOy(NativeLayouts.oy* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
-        NativeLayouts.gv param = __param0;
-        Construct((NativeLayouts.rk*)a, param, __param1);
+        Construct((NativeLayouts.rk*)a, __param0, __param1);
         return a;
     }
 
@@ -933,15 +929,13 @@ internal partial class Module1
 
     internal unsafe static NativeLayouts.pe* ConstructStdPe(NativeLayouts.pe* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
-        NativeLayouts.gv param = __param0;
-        Construct((NativeLayouts.rl*)a, param, __param1);
+        Construct((NativeLayouts.rl*)a, __param0, __param1);
         return a;
     }
 
     internal unsafe static NativeLayouts.pf* ConstructStdPf(NativeLayouts.pf* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
-        NativeLayouts.gv param = __param0;
-        Construct((NativeLayouts.rk*)a, param, __param1);
+        Construct((NativeLayouts.rk*)a, __param0, __param1);
         return a;
     }
 
@@ -1017,15 +1011,13 @@ internal partial class Module1
 
     internal unsafe static NativeLayouts.pg* ConstructStdPg(NativeLayouts.pg* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
-        NativeLayouts.gv param = __param0;
-        Construct((NativeLayouts.rl*)a, param, __param1);
+        Construct((NativeLayouts.rl*)a, __param0, __param1);
         return a;
     }
 
     internal unsafe static NativeLayouts.ph* ConstructStdPh(NativeLayouts.ph* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
-        NativeLayouts.gv param = __param0;
-        Construct((NativeLayouts.rk*)a, param, __param1);
+        Construct((NativeLayouts.rk*)a, __param0, __param1);
         return a;
     }
 
@@ -1105,15 +1097,13 @@ internal partial class Module1
 
     internal unsafe static NativeLayouts.pi* ConstructStdPi(NativeLayouts.pi* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
-        NativeLayouts.gv param = __param0;
-        Construct((NativeLayouts.rl*)a, param, __param1);
+        Construct((NativeLayouts.rl*)a, __param0, __param1);
         return a;
     }
 
     internal unsafe static NativeLayouts.pj* ConstructStdPj(NativeLayouts.pj* a, NativeLayouts.gv __param0, StringArrayVariant** __param1)
     {
-        NativeLayouts.gv param = __param0;
-        Construct((NativeLayouts.rk*)a, param, __param1);
+        Construct((NativeLayouts.rk*)a, __param0, __param1);
         return a;
     }
 

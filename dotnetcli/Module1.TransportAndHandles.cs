@@ -54,38 +54,32 @@ internal partial class Module1
 	}
 	internal static unsafe NativeLayouts.StdObjectA* InitXjWithAllocator(NativeLayouts.StdObjectA* self /* this */, NativeLayouts.AllocatorTag allocatorTag, NativeLayouts.NativeString* source)
 	{
-		NativeLayouts.AllocatorTag reference = allocatorTag;
-		InitWithAllocator((NativeLayouts.StdObjectBase*)self, reference, source);
+		InitWithAllocator((NativeLayouts.StdObjectBase*)self, allocatorTag, source);
 		return self;
 	}
 	internal static unsafe NativeLayouts.StdObjectB* InitXkWithAllocator(NativeLayouts.StdObjectB* self /* this */, NativeLayouts.AllocatorTag allocatorTag, NativeLayouts.NativeString* source)
 	{
-		NativeLayouts.AllocatorTag reference = allocatorTag;
-		InitWithAllocator((NativeLayouts.StdObjectBase*)self, reference, source);
+		InitWithAllocator((NativeLayouts.StdObjectBase*)self, allocatorTag, source);
 		return self;
 	}
 	internal static unsafe NativeLayouts.StdObjectC* InitXlWithAllocator(NativeLayouts.StdObjectC* self /* this */, NativeLayouts.AllocatorTag allocatorTag, NativeLayouts.NativeString* source)
 	{
-		NativeLayouts.AllocatorTag reference = allocatorTag;
-		InitWithAllocator((NativeLayouts.StdObjectBase*)self, reference, source);
+		InitWithAllocator((NativeLayouts.StdObjectBase*)self, allocatorTag, source);
 		return self;
 	}
 	internal static unsafe NativeLayouts.StdObjectA* InitXjWithValue(NativeLayouts.StdObjectA* self /* this */, NativeLayouts.ValueTag value)
 	{
-		NativeLayouts.ValueTag reference = value;
-		InitWithValue((NativeLayouts.StdObjectBase*)self, reference);
+		InitWithValue((NativeLayouts.StdObjectBase*)self, value);
 		return self;
 	}
 	internal static unsafe NativeLayouts.StdObjectD* InitXmWithAllocator(NativeLayouts.StdObjectD* self /* this */, NativeLayouts.AllocatorTag allocatorTag, NativeLayouts.NativeString* source)
 	{
-		NativeLayouts.AllocatorTag reference = allocatorTag;
-		InitWithAllocator((NativeLayouts.StdObjectBase*)self, reference, source);
+		InitWithAllocator((NativeLayouts.StdObjectBase*)self, allocatorTag, source);
 		return self;
 	}
 	internal static unsafe NativeLayouts.StdObjectB* InitXkWithValue(NativeLayouts.StdObjectB* self /* this */, NativeLayouts.ValueTag value)
 	{
-		NativeLayouts.ValueTag reference = value;
-		InitWithValue((NativeLayouts.StdObjectBase*)self, reference);
+		InitWithValue((NativeLayouts.StdObjectBase*)self, value);
 		return self;
 	}
 	internal static unsafe NativeLayouts.StdObjectE* InitYoWithAllocator(NativeLayouts.StdObjectE* self /* this */, NativeLayouts.AllocatorTag allocatorTag, NativeLayouts.NativeString* source)
@@ -95,14 +89,12 @@ internal partial class Module1
 	}
 	internal static unsafe NativeLayouts.StdObjectC* InitXlWithValue(NativeLayouts.StdObjectC* self /* this */, NativeLayouts.ValueTag value)
 	{
-		NativeLayouts.ValueTag reference = value;
-		InitWithValue((NativeLayouts.StdObjectBase*)self, reference);
+		InitWithValue((NativeLayouts.StdObjectBase*)self, value);
 		return self;
 	}
 	internal static unsafe NativeLayouts.StdObjectD* InitXmWithValue(NativeLayouts.StdObjectD* self /* this */, NativeLayouts.ValueTag value)
 	{
-		NativeLayouts.ValueTag reference = value;
-		InitWithValue((NativeLayouts.StdObjectBase*)self, reference);
+		InitWithValue((NativeLayouts.StdObjectBase*)self, value);
 		return self;
 	}
 	internal static unsafe NativeLayouts.StdObjectE* InitYoWithValue(NativeLayouts.StdObjectE* self /* this */, NativeLayouts.ValueTag value)
@@ -606,8 +598,7 @@ internal partial class Module1
 	}
 	internal static unsafe NativeLayouts.StdObjectA* InitXjWithKey(NativeLayouts.StdObjectA* self /* this */, NativeLayouts.KeyTag key, NativeLayouts.StreamBuffer* buffer)
 	{
-		NativeLayouts.KeyTag reference = key;
-		InitWithKey((NativeLayouts.StdObjectBase*)self, reference, buffer);
+		InitWithKey((NativeLayouts.StdObjectBase*)self, key, buffer);
 		return self;
 	}
 	[System.Runtime.CompilerServices.SpecialName]
@@ -617,20 +608,17 @@ internal partial class Module1
 	}
 	internal static unsafe NativeLayouts.StdObjectB* InitXkWithKey(NativeLayouts.StdObjectB* self /* this */, NativeLayouts.KeyTag key, NativeLayouts.StreamBuffer* buffer)
 	{
-		NativeLayouts.KeyTag reference = key;
-		InitWithKey((NativeLayouts.StdObjectBase*)self, reference, buffer);
+		InitWithKey((NativeLayouts.StdObjectBase*)self, key, buffer);
 		return self;
 	}
 	internal static unsafe NativeLayouts.StdObjectC* InitXlWithKey(NativeLayouts.StdObjectC* self /* this */, NativeLayouts.KeyTag key, NativeLayouts.StreamBuffer* buffer)
 	{
-		NativeLayouts.KeyTag reference = key;
-		InitWithKey((NativeLayouts.StdObjectBase*)self, reference, buffer);
+		InitWithKey((NativeLayouts.StdObjectBase*)self, key, buffer);
 		return self;
 	}
 	internal static unsafe NativeLayouts.StdObjectD* InitXmWithKey(NativeLayouts.StdObjectD* self /* this */, NativeLayouts.KeyTag key, NativeLayouts.StreamBuffer* buffer)
 	{
-		NativeLayouts.KeyTag reference = key;
-		InitWithKey((NativeLayouts.StdObjectBase*)self, reference, buffer);
+		InitWithKey((NativeLayouts.StdObjectBase*)self, key, buffer);
 		return self;
 	}
 	internal static unsafe NativeLayouts.StdObjectE* InitYoWithKey(NativeLayouts.StdObjectE* self /* this */, NativeLayouts.KeyTag key, NativeLayouts.StreamBuffer* buffer)

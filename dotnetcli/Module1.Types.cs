@@ -416,8 +416,8 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsMatlabClassAdaptorNamespace(System.Type t)
     {
-        var endWith = "MATLABClassAdaptors";
-            return t.Namespace != null && t.Namespace.StartsWith(endWith);
+        var adaptorNamespace = "MATLABClassAdaptors";
+            return t.Namespace != null && t.Namespace.StartsWith(adaptorNamespace);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
