@@ -865,7 +865,7 @@ internal partial class Module1
         if (x <= MaxIndex && x >= 0)
             return (ulong)x;
 
-        if (x != x)
+        if (double.IsNaN(x))
         {
             *_errno() = EDOM;
             return MaxIndex;
