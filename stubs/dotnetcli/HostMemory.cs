@@ -59,17 +59,14 @@ internal partial class Module1
     internal static unsafe void utFree(void* p) => Marshal.FreeHGlobal((IntPtr)p);
 
     // Constructors and assignments.
-    internal static unsafe void Construct(NativeLayouts.apq* a) => *(void**)a = null;
-    internal static unsafe void Construct(bup* a) => *(void**)a = null;
-    internal static unsafe void Construct(buq* a) => *(void**)a = null;
+    internal static unsafe void Construct<T>(T* a) where T : unmanaged => *(void**)a = null;
     internal static unsafe void Construct(bup* a, buw* b, buf* c) => *(void**)a = null;
     internal static unsafe void Construct(buq* a, bun* b, buo* c) => *(void**)a = null;
     internal static unsafe void InitWithValue(NativeLayouts.StdObjectBase* a, NativeLayouts.ValueTag tag) => *(void**)a = null;
     internal static unsafe void InitWithAllocator(NativeLayouts.StdObjectBase* a, NativeLayouts.AllocatorTag tag, NativeLayouts.NativeString* s) => CopyConstruct(a, (NativeLayouts.StdObjectBase*)s);
     internal static unsafe void InitWithKey(NativeLayouts.StdObjectBase* a, NativeLayouts.KeyTag tag, NativeLayouts.StreamBuffer* s) => CopyConstruct(a, (NativeLayouts.StdObjectBase*)s);
     internal static unsafe void CopyConstructInto(btd* a, bta* b) => CopyConstruct((btd*)b, a);
-    internal static unsafe void Construct(NativeLayouts.rl* a, NativeLayouts.gv tag, StringArrayVariant** v) => *(void**)a = *v;
-    internal static unsafe void Construct(NativeLayouts.rk* a, NativeLayouts.gv tag, StringArrayVariant** v) => *(void**)a = *v;
+    internal static unsafe void Construct<T>(T* a, NativeLayouts.gv tag, StringArrayVariant** v) where T : unmanaged => *(void**)a = *v;
     internal static unsafe bsj* GetSlotHolder(bub* a) => *(bsj**)a;
     internal static unsafe void CopyStdObject(NativeLayouts.StdObjectA* a, NativeLayouts.StdObjectA* b) => AssignText(a, b);
     internal static unsafe void Assign<T>(T* a, T* b) where T : unmanaged => AssignText(a, b);
